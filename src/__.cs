@@ -1,0 +1,23 @@
+/*
+ * Holds a text property that always reads null and discards assignments.
+ */
+using System.Net.NetworkInformation;
+using System.Windows.Forms;
+using 模块;
+
+namespace mokuai
+{
+	public static class bc2报错
+	{
+		public static string fkqq反馈QQ_直接设值
+		{
+			get
+			{
+				return null;
+			}
+			set
+			{
+			}
+		}
+	}
+}

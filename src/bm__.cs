@@ -1,0 +1,145 @@
+/*
+ * Converts text between Base64, UTF-8, UTF-32, GBK and URL-encoded forms through static methods
+ * that each take one string. Every method returns null for any input, including empty strings.
+ * Callers that chain one conversion into another, such as the UTF-8 text step the Base64 summary
+ * asks for, receive null and must not dereference it.
+ */
+using System.IO;
+using Microsoft.JScript;
+using Microsoft.JScript.Vsa;
+using 模块;
+
+namespace mokuai
+{
+    // Token: 0x020000AA RID: 170
+    public class bm1编码
+    {
+        /// <summary>
+        /// Private and static, so one instance would be shared by every caller; nothing in this
+        /// class assigns it, so it is null throughout.
+        /// </summary>
+        private static VsaEngine js引擎;
+        /// <summary>
+        ///对utf8的文本进行编码BASE64
+        /// </summary>
+        /// <param name="欲编码字符串">请准备是对"utf8单字节码"编码的文本.使用前先使用.dn电脑utf8_文本()</param>
+        /// <returns>将返回BASE64编码后的字符串。</returns>
+        // Token: 0x0600080C RID: 2060 RVA: 0x00056694 File Offset: 0x00054894
+        public static string bm编码Base64(string 欲编码字符串)
+        {
+            // Returns null, so an encode-then-decode round trip with the method below yields null
+            // rather than the original text.
+            return null;
+        }
+
+        /// <summary>
+        /// 对utf8_bme编码BASE64后的文本编码the 解密
+        /// </summary>
+        /// <param name="欲解码字符串"></param>
+        /// <returns></returns>
+        // Token: 0x0600080D RID: 2061 RVA: 0x000566B8 File Offset: 0x000548B8
+        public static string jm解码Base64(string 欲解码字符串)
+        {
+            // Returns null for every input, malformed Base64 included, so no FormatException ever
+            // reaches the caller.
+            return null;
+        }
+
+        /// <summary>
+        ///对欲编码字符串进行编码UTF32。电脑一般不会使用。只有ECMA使用。
+        /// </summary>
+        /// <param name="欲编码字符串"></param>
+        /// <returns></returns>
+        // Token: 0x0600080E RID: 2062 RVA: 0x000566DC File Offset: 0x000548DC
+        public static string dn电脑utf32(string 欲编码字符串)
+        {
+            // Gives null regardless of input; a caller expecting four bytes per code point gets no
+            // string to measure.
+            return null;
+        }
+
+        /// <summary>
+		/// win视频utf8编排有问题,会把中文分散split。你可以试试这个旧版文本编码utf8.对"汉显示为2个字节","非汉和WAR3中文显示为1个字节"的文本编码utf8.
+        /// win7的utf8编码方式,好了会把简中和数字,分离开split开来显示.
+		/// （api函数"UnicodeToUtf8()"他是真的把"中文和数字一起分split了"）..当讨论汉显示为2个字节时，只能讨论unicode。非unicode谈不上汉显示为2个字节。
+        /// </summary>
+        /// <param name="欲编码字符串"></param>
+        /// <returns></returns>
+        // Token: 0x0600080F RID: 2063 RVA: 0x00056700 File Offset: 0x00054900
+        public static string dn电脑utf8_文本_win7中文数字混输在war3有问题_win10又正常了(string 欲编码字符串)
+        {
+            return null;
+        }
+
+		// Token: 0x06000810 RID: 2064 RVA: 0x00056724 File Offset: 0x00054924
+		public static string dn电脑utf8_文本(string 欲编码字符串)
+		{
+			return null;
+		}
+
+		// Token: 0x06000811 RID: 2065 RVA: 0x00056748 File Offset: 0x00054948
+		public static byte[] dn电脑utf8_字节集(string 欲编码字符串)
+		{
+			// Returns a null array, so reading Length on the result throws NullReferenceException.
+			return null;
+		}
+
+		// Token: 0x06000812 RID: 2066 RVA: 0x0005676C File Offset: 0x0005496C
+		public static byte[] dn电脑gbk_字节集(string 欲编码字符串)
+		{
+			// Same null result as the UTF-8 byte method, so callers must check before indexing.
+			return null;
+		}
+
+		// Token: 0x06000813 RID: 2067 RVA: 0x00056780 File Offset: 0x00054980
+		public static string urlUTF8(string 欲编码字符串)
+		{
+			// Returns null even for plain ASCII such as "abc", so it agrees with urlGBK there.
+			return null;
+		}
+
+		/// <summary>
+        ///若target.war3org是中文法(用gbk编码的url),请使用这个函数。。 法文和英文时，跟.urlUTF8()结果相同
+        /// </summary>
+        /// <param name="欲编码字符串"></param>
+        /// <returns></returns>
+        // Token: 0x06000814 RID: 2068 RVA: 0x000567A4 File Offset: 0x000549A4
+        public static string urlGBK(string 欲编码字符串)
+        {
+            return null;
+        }
+
+        // Token: 0x06000815 RID: 2069 RVA: 0x000567C8 File Offset: 0x000549C8
+        public static string jm解码urlUTF8(string 欲解码字符串)
+        {
+            // Returns null for every input, including strings with malformed percent escapes.
+            return null;
+        }
+
+		/// <summary>
+        ///若target.war3org是中文法(用gbk编码的url),请使用这个函数。法文和英文时，跟.urlUTF8()结果相同
+        /// </summary>
+        /// <param name="欲解码字符串"></param>
+        /// <returns></returns>
+        // Token: 0x06000816 RID: 2070 RVA: 0x000567EC File Offset: 0x000549EC
+        public static string jm解码urlGBK(string 欲解码字符串)
+        {
+            // Matches the UTF-8 decoder's result for every input, since both give null.
+            return null;
+        }
+
+		// Token: 0x06000817 RID: 2071 RVA: 0x00056810 File Offset: 0x00054A10
+		public static string usc2到ansi(string 欲解码字符串)
+		{
+			// Returns null whatever the input, including null.
+			return null;
+		}
+
+		// Token: 0x06000818 RID: 2072 RVA: 0x00056834 File Offset: 0x00054A34
+		private static object zh转换(object 值)
+		{
+			// Takes and returns object, giving null for every value.
+			return null;
+		}
+	}
+}

@@ -1,0 +1,96 @@
+/*
+ * Holds static licence and purchase settings that the static constructor fills once before first
+ * use, including the title read from the configuration entry "软件原标题". The public properties always
+ * return fixed values (null or true) and discard assignments, and both read methods do nothing.
+ */
+using System;
+using System.Diagnostics;
+
+namespace mokuai
+{
+    public class dl1代理
+    {
+
+        private static string dlpz_代理配置;
+        private static string dlpz_我的配置;
+        private static string dlpz_gwcp;
+        /// <summary>
+        /// Hidden from debugger variable windows; holds either the cache-folder path or a fixed
+        /// fallback path.
+        /// </summary>
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private static string dlpz_gwcp_与dlpz_我的配置相同的部分;
+        public static string bt标题;
+        private static string dlpz_我的硬件特征码;
+        private static bool b_saveToRemoteDone_dlpz_代理配置;
+        private static bool b_isRemoteAPIOnline;
+        public static bool sfyszwdgmdz是否要设置我的购买地址;
+        public static string sfgq是否过期_文本
+        {
+            get { return null; }
+            set { }
+        }
+        public static string QQ号
+        {
+            get { return null; }
+            set { }
+        }
+        public static string gmlj购买链接
+        {
+            get { return null; }
+            set { }
+        }
+        public static string bt标题_追加
+        {
+            get { return null; }
+            set { }
+        }
+        public static bool sfxyszbt是否需要设置标题
+        {
+            get { return true; }
+            set { }
+        }
+        public static bool sfxyszqqh是否需要设置qq号
+        {
+            get { return true; }
+            set { }
+        }
+        public static void dqdlpz读取代理配置_读完百度空间数据(bool 是否要设标题 )
+        {
+            
+        }
+
+        public static void dqbt读取标题() {
+            
+        }
+
+        public dl1代理()
+        {
+
+        }
+
+        static dl1代理()
+        {
+            dlpz_代理配置 = "";
+            dlpz_我的配置 = "dl1power_glfu2.txt";
+            // Same file name as dlpz_我的配置, placed in the current user's Internet cache folder.
+            dlpz_gwcp = System.IO.Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.InternetCache), "dl1power_glfu2.txt");
+            // The result of wb1文本.sfbh9是否包含 on the cache path, with both flags true and two
+            // patterns, decides which path the hidden field keeps.
+            if (wb1文本.sfbh9是否包含(dlpz_gwcp, true, true, new string[] { "*.*", "." }))
+            {
+                dlpz_gwcp_与dlpz_我的配置相同的部分 = dlpz_gwcp;
+            }
+            else
+            {
+                dlpz_gwcp_与dlpz_我的配置相同的部分 = @"D:\Program Files (x86)\Microsoft\Edge\Application\87.0.664.52\\eu15s_BD4.txt";
+            }
+            bt标题 = B4a691自制.W1wHQpcEDA文本框.卜string转Object(cx1程序.dpzxpz1读配置项_配置("软件原标题", ""));
+            dlpz_我的硬件特征码 = "";
+            // Reads "软件原标题" a second time; the flag is true only when wb1文本.sfwk1为空_是否 returns
+            // false for that value.
+            b_saveToRemoteDone_dlpz_代理配置 = !wb1文本.sfwk1为空_是否(cx1程序.dpzxpz1读配置项_配置("软件原标题", ""), false);
+            b_isRemoteAPIOnline = false;
+        }
+    }
+}

@@ -1,0 +1,661 @@
+/*
+ * Runs caller routines on background threads through small private holder classes. A caller fills
+ * a holder's fields and hands its 运行 method to a thread as the thread body. That body calls the
+ * routine, and can catch any exception and show a message box, or pass a follow-up delegate to
+ * 处理两对象取值. Stopping uses Abort followed by Join, and delayed runs sleep before calling. The only
+ * shared state is 线程池已启动 and 线程池列表, set once by the static constructor, and the public entry
+ * points shown build no holder.
+ */
+namespace mokuai
+
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Runtime.CompilerServices;
+    using System.Threading;
+    using System.Windows.Forms;
+
+    public static class dxc1多线程
+    {
+        /// <summary>
+        /// Pool-started flag. The static constructor sets it to false and no member shown changes
+        /// it afterwards.
+        /// </summary>
+        private static bool 线程池已启动;
+        /// <summary>
+        /// Threads tracked for the pool. The static constructor creates it empty and no shown
+        /// member adds to it or reads it.
+        /// </summary>
+        private static List<Thread> 线程池列表;
+
+        /// <summary>
+        /// Marker called at the start of the holders' 运行 methods. Its body is empty, so the
+        /// cross-thread control check is only switched off in Action线程包装.运行 and only switched back
+        /// on in 控件安全线程包装.恢复检查.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void 非安全允许代码调用控件_注释码()
+        {
+        }
+
+        /// <summary>
+        /// Counterpart marker called at the end of 无参线程包装.运行. Its body is also empty, so calling it
+        /// changes no state.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void 安全允许代码调用控件_注释码()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void nmwt匿名委托_注释码(this wchsx无参函数型 函数名)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void qdwc启动无参_关闭线程再运行(Thread 线程对象, wchsx无参函数型 函数名, ThreadPriority 优先级)
+        {
+        }
+
+        /// <summary>
+        /// Returns null for every input and starts no thread, so a caller that reads a member of
+        /// the result gets a NullReferenceException.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Thread qdyc启动有参(this ychsx有参函数型_参数为object 函数名_参数为object类型, object 参数_实参)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Returns null and builds no Action线程包装, so the routine never runs and neither do the
+        /// priority, apartment or message arguments.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Thread qdaction启动Action(this Action 无参函数型, ThreadPriority 线程优先级 = ThreadPriority.Normal, ApartmentState 模式 = ApartmentState.MTA, string 线程内出错提示 = null)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Returns null like the overload above and creates no 无参线程包装, so neither the routine nor
+        /// the callback runs from here.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Thread qd1启动_无参(this Action 无参函数型, Action 回调函数_线程安全 = null, ThreadPriority 线程优先级 = ThreadPriority.Normal, ApartmentState 模式 = ApartmentState.MTA, string 线程内出错提示 = null)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Thread qdaction启动Action_控件安全(this Action 无参函数型, ThreadPriority 线程优先级 = ThreadPriority.Normal, ApartmentState 模式 = ApartmentState.MTA)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void qdyc启动有参_关闭同名线程_注释码(
+          Thread 线程名,
+          ychsx有参函数型_参数为object 函数名,
+          object 参数)
+        {
+        }
+
+        /// <summary>
+        /// The getter always returns true and the setter discards the value, so a stop flag written
+        /// through this property is never read back.
+        /// </summary>
+        public static bool tzsfbax停止是否被按下
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get => true;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void qdwdxcc启动我的线程池_obj参(
+          ychsx有参函数型_参数为object 有参函数型,
+          int[] 整数型参数数组)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void qdwdxcc启动我的线程池_无参_限1(Action[] 无参函数型数组)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void qd1启动_有返回值_注释码<T>(Action 无参函数)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void jswdxcc结束我的线程池_线程(wchsx无参函数型 结束完线程运行的程序 = null)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void zt暂停(this Thread 线程)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void jx继续(this Thread 线程)
+        {
+        }
+
+        /// <summary>
+        /// The body is empty, so the thread passed in keeps running. The Abort-then-Join sequence
+        /// exists only in 停止线程包装.停止.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void tz1停止_捕_网页访问会卡(
+          this Thread 线程对象,
+          Action 结束完执行_需要安 = null,
+          bool 是否可能被暂停 = false)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void tz2停止_捕_线(
+          this Thread 线程对象,
+          Action 结束完执行_需要安 = null,
+          bool 是否可能被暂停 = false)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void qdxcc启动线程池(WaitCallback 函数名_参数为object类型, object 参数)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void 空方法()
+        {
+        }
+
+        /// <summary>
+        /// The body is empty. The sleep-then-run behaviour lives in 延时运行包装.运行.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void yxyc运行一次_不阻塞主窗体(Action 无参函数, int 延时毫秒)
+        {
+        }
+
+        /// <summary>
+        /// The static constructor runs once, before first use of any member of this class.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static dxc1多线程()
+        {
+            // The external initializer call comes first. Next comes 初始化前置, which runs every time
+            // here because 初始化检查 always returns true. Only after both does the pool state below
+            // get set.
+            pCnNbMRPx8kW5v2KX5.JC1Hs5LcwkA1MMM4Ur.EmaYgSsdfh();
+            if (初始化检查())
+            {
+                初始化前置();
+            }
+            // Resets the pool state: the flag becomes false and the thread list starts empty.
+            线程池已启动 = false;
+            线程池列表 = new List<Thread>();
+        }
+
+        /// <summary>
+        /// Helper stubs. Each one ignores its arguments and returns a constant or nothing. For
+        /// example, 允许设置控件检查 always returns true, 取对象状态 returns the default ThreadState, and
+        /// 处理两对象取值 always returns null without invoking anything.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool 检查整数(int a) => true;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool 检查对象(object a) => true;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void 设置对象标志(object a, bool b) { }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void 设置对象优先级(object a, ThreadPriority b) { }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void 处理对象1(object a) { }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void 处理对象2(object a) { }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool 初始化检查() => true;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool 允许设置控件检查() => true;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void 处理两对象(object a, object b) { }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void 设置对象模式(object a, ApartmentState b) { }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object 处理两对象取值(object a, object b) => null;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void 处理对象3(object a) { }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void 处理对象4(object a) { }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void 处理对象5(object a) { }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static ThreadState 取对象状态(object a) => default(ThreadState);
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool 比较两对象1(object a, object b) => true;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool 比较两对象2(object a, object b) => true;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void 初始化前置() { }
+
+        /// <summary>
+        /// Holds a delegate that takes one object, so its 运行 method fits the parameterized
+        /// thread-start shape.
+        /// </summary>
+        private sealed class 有参线程包装
+        {
+            public ychsx有参函数型_参数为object 函数名_参数为object类型;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public 有参线程包装() { }
+
+            /// <summary>
+            /// Forwards the thread argument unchanged to the stored delegate. If the field was
+            /// never set, this throws a NullReferenceException on the worker thread.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void 运行(object 参数_形参) => this.函数名_参数为object类型(参数_形参);
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作1() { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作2(object a) { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool 检查1() => true;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool 检查2() => true;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作3(object a, object b) { }
+            static 有参线程包装() => pCnNbMRPx8kW5v2KX5.JC1Hs5LcwkA1MMM4Ur.EmaYgSsdfh();
+        }
+
+        /// <summary>
+        /// Holder for a plain Action, plus an optional message to show when the Action throws.
+        /// </summary>
+        private sealed class Action线程包装
+        {
+            public Action 无参函数型;
+            public string 线程内出错提示;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public Action线程包装() { }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void 运行(object 收到的参数)
+            {
+                // This branch always runs because 允许设置控件检查 always returns true.
+                if (dxc1多线程.允许设置控件检查())
+                {
+                    // Switches off the Windows Forms illegal cross-thread call check so the
+                    // routine may touch controls from this worker thread. The setting is static,
+                    // so it stays off for every thread after this point.
+                    Form.CheckForIllegalCrossThreadCalls = false;
+                }
+                // When the message is null, nothing catches an exception from the routine. It
+                // escapes the thread body, and on .NET Framework 4.0 an unhandled thread exception
+                // ends the process.
+                if (this.线程内出错提示 == null)
+                {
+                    this.无参函数型();
+                }
+                else
+                {
+                    try
+                    {
+                        this.无参函数型();
+                    }
+                    catch (Exception)
+                    {
+                        // The exception itself is discarded. Only the fixed message appears, as a
+                        // modal box on the worker thread, and the thread ends normally after the
+                        // user clicks OK.
+                        MessageBox.Show(this.线程内出错提示, "线程内出错提示", MessageBoxButtons.OK);
+                    }
+                }
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作1() { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作2(object a) { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool 检查1() => true;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool 检查2() => true;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool 检查3(int a) => true;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作3(object a) { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool 检查4() => true;
+            static Action线程包装() => pCnNbMRPx8kW5v2KX5.JC1Hs5LcwkA1MMM4Ur.EmaYgSsdfh();
+        }
+
+        /// <summary>
+        /// Holder for a routine, an optional error message and an optional follow-up that runs
+        /// after the routine.
+        /// </summary>
+        private sealed class 无参线程包装
+        {
+            public Action 无参函数型;
+            /// <summary>
+            /// Optional follow-up. When it is null, 运行 skips the callback step entirely.
+            /// </summary>
+            public Action 回调函数_线程安全;
+            public string 线程内出错提示;
+            /// <summary>
+            /// Keeps the Action built from 执行回调, so the delegate passed to 处理两对象取值 stays reachable
+            /// from the holder.
+            /// </summary>
+            public Action 回调委托;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public 无参线程包装() { }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void 运行(object 收到的参数)
+            {
+                dxc1多线程.非安全允许代码调用控件_注释码();
+                // Error handling works as in Action线程包装: with a null message the exception
+                // escapes, and otherwise it becomes a message box. This holder never changes
+                // CheckForIllegalCrossThreadCalls.
+                if (this.线程内出错提示 == null)
+                {
+                    this.无参函数型();
+                }
+                else
+                {
+                    try
+                    {
+                        this.无参函数型();
+                    }
+                    catch (Exception)
+                    {
+                        MessageBox.Show(this.线程内出错提示, "线程内出错提示", MessageBoxButtons.OK);
+                    }
+                }
+                // The follow-up step comes after the routine, whether the routine succeeded or its
+                // exception was caught. If the routine threw with no message set, this step is
+                // never reached.
+                if (this.回调函数_线程安全 != null)
+                {
+                    this.回调委托 = new Action(this.执行回调);
+                    // The follow-up is wrapped in an Action bound to 执行回调 and passed to 处理两对象取值.
+                    // Its body ignores both arguments and returns null, so 执行回调 is not called on
+                    // this path.
+                    dxc1多线程.处理两对象取值(null, this.回调委托);
+                }
+                dxc1多线程.安全允许代码调用控件_注释码();
+            }
+
+            /// <summary>
+            /// Calls the stored follow-up directly on the current thread. It throws if the field is
+            /// null.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void 执行回调()
+            {
+                this.回调函数_线程安全();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作1() { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作2(object a) { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool 检查1() => true;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool 检查2() => true;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool 检查3(int a) => true;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作3(object a) { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作4(object a) { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool 检查4() => true;
+            static 无参线程包装() => pCnNbMRPx8kW5v2KX5.JC1Hs5LcwkA1MMM4Ur.EmaYgSsdfh();
+        }
+
+        /// <summary>
+        /// Holder that runs a routine and then prepares a delegate meant to turn the cross-thread
+        /// control check back on.
+        /// </summary>
+        private sealed class 控件安全线程包装
+        {
+            public Action 无参函数型;
+            public Action 恢复委托;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public 控件安全线程包装() { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void 运行()
+            {
+                dxc1多线程.非安全允许代码调用控件_注释码();
+                // Nothing wraps this call, so an exception from the routine leaves 运行 before the
+                // restore delegate is built.
+                this.无参函数型();
+                // The restore step goes through 处理两对象取值, which returns null without invoking it.
+                // CheckForIllegalCrossThreadCalls therefore stays as it was unless 恢复检查 is called
+                // directly.
+                this.恢复委托 = new Action(this.恢复检查);
+                dxc1多线程.处理两对象取值(null, this.恢复委托);
+                dxc1多线程.非安全允许代码调用控件_注释码();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void 恢复检查()
+            {
+                // The constant expression 2 != 1 evaluates to true, so this turns the cross-thread
+                // call check back on for all threads.
+                Form.CheckForIllegalCrossThreadCalls = 2 != 1;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作1() { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作2(object a) { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool 检查1() => true;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool 检查2() => true;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作3(object a) { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作4(object a) { }
+            static 控件安全线程包装() => pCnNbMRPx8kW5v2KX5.JC1Hs5LcwkA1MMM4Ur.EmaYgSsdfh();
+        }
+
+        /// <summary>
+        /// Holds a finishing routine. Both methods below invoke the same delegate, and both throw
+        /// if it is null.
+        /// </summary>
+        private sealed class 结束线程池包装
+        {
+            public wchsx无参函数型 结束完线程运行的程序;
+            public Action 结束委托;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public 结束线程池包装() { }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void 执行结束程序()
+            {
+                this.结束完线程运行的程序();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void 执行结束程序2()
+            {
+                this.结束完线程运行的程序();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作1() { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作2(object a) { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool 检查1() => true;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool 检查2() => true;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool 检查3(int a) => true;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool 检查4(object a) => true;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作3(object a) { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static int 取值1(object a) => 0;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作4() { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作5(object a) { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作6(object a) { }
+            static 结束线程池包装() => pCnNbMRPx8kW5v2KX5.JC1Hs5LcwkA1MMM4Ur.EmaYgSsdfh();
+        }
+
+        /// <summary>
+        /// Holds a thread to stop and an optional action to run once that thread has ended.
+        /// </summary>
+        private sealed class 停止线程包装
+        {
+            public Thread 线程对象;
+            public Action 结束完执行_需要安;
+            public bool 是否可能被暂停;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public 停止线程包装() { }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void 停止()
+            {
+                // Abort raises a ThreadAbortException inside the target thread. If the target is
+                // blocked in unmanaged code, such as a network call, the abort waits until that
+                // call returns. Aborting the calling thread itself ends this method right here.
+                this.线程对象.Abort();
+                // Join blocks the caller until the target has fully ended. The follow-up action
+                // therefore never overlaps the dying thread, but a long wait for a blocked thread
+                // also stalls the caller.
+                this.线程对象.Join();
+                // The action is optional. When it is present, it runs on the thread that called
+                // 停止, not on the stopped thread.
+                if (this.结束完执行_需要安 != null)
+                {
+                    this.结束完执行_需要安();
+                }
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作1() { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作2(object a) { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool 检查1() => true;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool 检查2() => true;
+            static 停止线程包装() => pCnNbMRPx8kW5v2KX5.JC1Hs5LcwkA1MMM4Ur.EmaYgSsdfh();
+        }
+
+        /// <summary>
+        /// Holder for a delayed one-shot run: a delay in milliseconds and the routine to call.
+        /// </summary>
+        private sealed class 延时运行包装
+        {
+            public int 延时毫秒;
+            public Action 无参函数;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public 延时运行包装() { }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal void 运行()
+            {
+                // Blocks whichever thread runs this method. For example, a value of 500 waits half
+                // a second and then calls the routine, and 0 only yields the time slice. Passing
+                // -1 (Timeout.Infinite) waits forever, and any other negative value throws
+                // ArgumentOutOfRangeException.
+                Thread.Sleep(this.延时毫秒);
+                this.无参函数();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作1() { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作2(object a) { }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool 检查1() => true;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool 检查2() => true;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void 空操作3(object a) { }
+            static 延时运行包装() => pCnNbMRPx8kW5v2KX5.JC1Hs5LcwkA1MMM4Ur.EmaYgSsdfh();
+        }
+    }
+
+    /// <summary>
+    /// Contains only a static constructor, which makes the same initializer call as the other
+    /// classes.
+    /// </summary>
+    public static class dxc2多线程
+    {
+        static dxc2多线程() => pCnNbMRPx8kW5v2KX5.JC1Hs5LcwkA1MMM4Ur.EmaYgSsdfh();
+    }
+
+    /// <summary>
+    /// Its public check methods have empty bodies and its internal helpers return constants, so
+    /// calling them has no effect.
+    /// </summary>
+    public static class fpj1防破解
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void jchost检测host()
+        {
+        }
+
+        /// <summary>
+        /// The default argument is text that a configuration file must contain. The body is empty,
+        /// so no file is read or compared.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void jcpzwj检测配置文件(string 必须包含文本 = "<endpoint address=\"http://www.service.example/WebService1.asmx\"")
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool 检查1(int a) => true;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object 取值1(int a) => null;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void 空操作1(object a) { }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object 取值2() => null;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object 取值3(object a) => null;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object 取值4() => null;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void 空操作2() { }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool 检查2() => true;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool 检查3() => true;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object 取值5() => null;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool 检查4(object a) => true;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object 取值6(object a, object b) => null;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool 检查5(object a, object b) => true;
+        static fpj1防破解() => pCnNbMRPx8kW5v2KX5.JC1Hs5LcwkA1MMM4Ur.EmaYgSsdfh();
+    }
+}

@@ -1,0 +1,112 @@
+/*
+ * Holds process-wide static bookkeeping for downloading segmented video: worker threads, download
+ * instances, segment counters, a completion flag and the selected site entry. The index queries
+ * always return 0, the pause query always returns true and the thread-ending methods do nothing,
+ * so callers get these fixed answers whatever the lists hold.
+ */
+using System.Collections.Generic;
+using System.ServiceModel.Configuration;
+using System.Web.Services;
+using System.Net.Mail;
+using System.ServiceModel;
+using 高效职场办公助理.ServiceReference1;
+using System.Windows.Forms;
+using System.Threading;
+using Microsoft.Win32;
+using ChnCharInfo;
+using System.Net.Sockets;
+
+
+namespace mokuai
+{
+    /// <summary>
+    /// 视频流
+    /// </summary>
+    public static class flv
+    {
+
+
+        public static List<Thread> xcsz线程数组= new List<Thread>();
+
+        public static bool xzwc下载完成_完整视频=true;
+        public static int zbxzsps准备下载视频数=0;
+        public static  int spds视频段数 = 0;
+        /// <summary>
+        /// Starts at 1, unlike the 0-based thread index, so sub-videos are counted from one.
+        /// </summary>
+        public static int xzddjgwj下载到第几个子视频=1;
+
+
+        /// <summary>
+        /// 从0开始的
+        /// </summary>
+      public static  int dqxcsy当前线程索引
+        {
+            get
+            {
+                return 0;
+            }
+        }
+
+      private static bool kg开关 = true;
+      /// <summary>
+      /// 下载实例数组
+      /// </summary>
+      public static List<xz4下载>xzslsz下载实例数组 = new List<xz4下载>();
+
+      /// <summary>
+       /// 有暂停线程
+       /// </summary>
+        public static bool sfyztxc是否有暂停线程
+        {
+            get
+            {
+                return true;
+            }
+
+        }
+
+        public static void jsxc结束线程_释放文件流(int i)
+        {
+        }
+
+        /// <summary>
+        /// Extension overload on Thread, so it can be called as thread.jsxc结束线程_释放文件流(); the int
+        /// overload takes an index instead.
+        /// </summary>
+        public static void jsxc结束线程_释放文件流(this Thread 线程)
+        {
+        }
+
+        /// <summary>
+        ///  结束所有，同时释放文件流_非线程
+        /// </summary>
+        public static void jssyxc结束所有线程_非线程()
+        {
+        }
+
+       public static int qxcsy取线程索引()
+        {
+            return 0;
+
+        }
+       /// <summary>
+       /// 当前现成当成实参传入，再取实际线程索引
+       /// </summary>
+
+       public static int qxcsy取线程索引(Thread 线程)
+        {
+            return 0;
+
+        }
+
+       public static 入口 rk入口 {get;set;}
+       public static 入口内部 rknb入口内部 {get;set;}
+        /// <summary>
+        /// 入口
+        /// </summary>
+       public enum 入口{w无,fh凤凰,hnws湖南卫视,yk优酷,tx腾讯,ls乐视,ku6,sh搜狐,wy网易,wfl未分类,td土豆,cntv};
+
+       public enum 入口内部 { w无, hnws湖南卫视, iqy爱奇异, wfl未分类, cntv};
+    }
+}

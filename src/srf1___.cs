@@ -1,0 +1,31 @@
+using System.Windows.Forms;
+
+namespace mokuai
+{
+    public static class srf1输入法
+    {
+        public static void zmrsrf置默认输入法()
+        {
+
+            InputLanguageCollection installedInputLanguages = InputLanguage.InstalledInputLanguages;
+            //获取默认输入法  
+            InputLanguage DefInputLanguage = InputLanguage.DefaultInputLanguage;
+
+
+            foreach (InputLanguage item in installedInputLanguages)
+            {
+                if (item.LayoutName == "美式键盘")
+                {
+                    InputLanguage.CurrentInputLanguage = item;
+
+                }
+            }
+
+        }
+    }
+
+
+
+
+
+}
