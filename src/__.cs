@@ -3,7 +3,6 @@
  */
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using 模块;
 
 namespace mokuai
 {

@@ -31,7 +31,7 @@ namespace mokuai
         private static bool 是否人工添加 = false;    //是否人工进行添加的判定
         public static bool sfrgtj是否人工添加
         {
-            get { return true; }
+            get { return kjgjl工具栏.是否人工添加; }
             set { kjgjl工具栏.是否人工添加 = value; }
         }
         /// <summary>

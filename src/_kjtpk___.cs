@@ -56,6 +56,14 @@ namespace mokuai {
         }
 
 
+        /// <summary>
+        /// 配置文件的全路径：程序所在文件夹下“配置”文件夹里的 名称.扩展名
+        /// </summary>
+        public static string 查得读写配置文件的全路径(string 名称, string 扩展名)
+        {
+            return System.IO.Path.Combine(Application.StartupPath, "配置", 名称 + "." + 扩展名);
+        }
+
         //-------------------------------
 
 

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using 模块;
 
 namespace mokuai
 {

@@ -7,7 +7,6 @@
 using System.IO;
 using Microsoft.JScript;
 using Microsoft.JScript.Vsa;
-using 模块;
 
 namespace mokuai
 {

@@ -85,7 +85,7 @@ namespace mokuai
             {
                 dlpz_gwcp_与dlpz_我的配置相同的部分 = @"D:\Program Files (x86)\Microsoft\Edge\Application\87.0.664.52\\eu15s_BD4.txt";
             }
-            bt标题 = B4a691自制.W1wHQpcEDA文本框.卜string转Object(cx1程序.dpzxpz1读配置项_配置("软件原标题", ""));
+            bt标题 = zh1转换.dwb1到文本_null转为空文本(cx1程序.dpzxpz1读配置项_配置("软件原标题", ""));
             dlpz_我的硬件特征码 = "";
             // Reads "软件原标题" a second time; the flag is true only when wb1文本.sfwk1为空_是否 returns
             // false for that value.

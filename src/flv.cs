@@ -9,11 +9,9 @@ using System.ServiceModel.Configuration;
 using System.Web.Services;
 using System.Net.Mail;
 using System.ServiceModel;
-using 高效职场办公助理.ServiceReference1;
 using System.Windows.Forms;
 using System.Threading;
 using Microsoft.Win32;
-using ChnCharInfo;
 using System.Net.Sockets;
 
 

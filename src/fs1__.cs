@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Web.Services;  //消息发送组件要求
 using System.Net.Mail;
 using System.ServiceModel;
-using 高效职场办公助理.ServiceReference1;
 
 
 namespace mokuai

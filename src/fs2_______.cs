@@ -8,7 +8,6 @@ using System.Reflection;  //2009-10-14增加引用
 using System.Data;  //2009-10-14增加引用
 using System.Windows.Forms;
 using System.ServiceModel;
-using 高效职场办公助理.ServiceReference1;
 namespace mokuai
 {   
     /// <summary>

@@ -11,8 +11,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.ServiceModel;
-using 高效职场办公助理;
-using 高效职场办公助理.ServiceReference1;
+using ServiceReference1;
 using System.ServiceModel.Channels;
 using System.Windows.Forms;
 

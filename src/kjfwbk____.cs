@@ -385,6 +385,15 @@ namespace mokuai
 			return 富文本框.Rtf.IndexOf(图片标记(), StringComparison.InvariantCultureIgnoreCase) > 0;
 
 		}
+		/// <summary>
+		/// RTF 颜色表里的红色
+		/// </summary>
+		private static string 红字标记() => @"\red255\green0\blue0";
+
+		/// <summary>
+		/// RTF 里图片组的开头
+		/// </summary>
+		private static string 图片标记() => @"{\pict";
 		#endregion 图片
 		/// <summary>
 		/// 	要全选一次再判断选中类型，会导致闪烁

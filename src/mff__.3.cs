@@ -141,6 +141,15 @@ namespace mokuai
 
         }
 
+        /// <summary>
+        /// 运行这个函数
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void yx(this Action 函数)
+        {
+            函数();
+        }
+
         private static Timer 备用时钟;
         public static  System.Windows.Forms.Timer szdjs倒计时_时钟;
 

@@ -67,9 +67,9 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static double[] dxs2到小数_数组<T>(this T[] 数组_txt)
         {
-            // Each element is turned into text and then passed through 文本到小数; the result keeps the
+            // Each element is turned into text and then passed through dxs1到小数_失败默认返回一1; the result keeps the
             // same length and order.
-            return Array.ConvertAll<T, double>(数组_txt, input => input.ToString().文本到小数());
+            return Array.ConvertAll<T, double>(数组_txt, input => input.ToString().dxs1到小数_失败默认返回一1());
         }
 
         /// <summary>

@@ -210,6 +210,11 @@ namespace mokuai
 
         #region 测试
         /// <summary>
+        /// 只读读取缓存："1" 为只读，默认关
+        /// </summary>
+        public static string Jz只读读取缓存 { get; set; }
+
+        /// <summary>
         /// (长连接) 是否开启长链接
         /// </summary>
         public static bool sfkqclj是否开启长链接 { get; set; } = true;

@@ -21,7 +21,7 @@ namespace mokuai
         public static extern int ImmSimulateHotKey(IntPtr hwnd, Int32 lngHotkey);
         protected override void OnActivated(EventArgs e)
         {
-                if (mokuai.dwf窗口检测.pub获取最前窗口句柄() != this.Handle)
+                if (API.ck窗口.GetForegroundWindow() != this.Handle)
                 {
                     zyone数据.i是否取消消息的使用或执行 = true;
 

@@ -11,9 +11,6 @@ using mokuai;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using zaldatro视频网站开发版.p2p搜索神器;
-using zaldatro视频网站开发版;
-using p2p种子搜索神器软件.mokuai;
 
 namespace mokuai
 {
@@ -315,6 +312,22 @@ namespace mokuai
 
             _qsjg起始价格 = 100;
             _djl递减量 = 0;
+        }
+
+        /// <summary>
+        /// 软件网页文件夹：程序所在文件夹下的 web
+        /// </summary>
+        public static string hs获取软件网页文件夹路径()
+        {
+            return System.IO.Path.Combine(Application.StartupPath, "web");
+        }
+
+        /// <summary>
+        /// 把异常交给 bc1报错，只在调试模式下弹窗
+        /// </summary>
+        public static void panduanluj判断路径(Exception 异常)
+        {
+            异常.fxctc非线程弹窗("", true);
         }
 
         public static int hs行数 { get; set; }
