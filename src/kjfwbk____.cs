@@ -86,7 +86,8 @@ namespace mokuai
 				else
 				{
 
-					富文本框.SaveFile(目录 + 保存文件名_不带路径_不带扩展名 + ".txt", RichTextBoxStreamType.PlainText);
+					// 纯文本按系统默认编码写，与 LoadFile 读纯文本一致（Mono 的 SaveFile 会把中文写成 ?）
+					File.WriteAllText(目录 + 保存文件名_不带路径_不带扩展名 + ".txt", 富文本框.Text, System.Text.Encoding.Default);
 				}
 			}
 			catch (IOException)
