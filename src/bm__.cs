@@ -1,10 +1,13 @@
 /*
  * Converts text between Base64, UTF-8, UTF-32, GBK and URL-encoded forms through static methods
- * that each take one string. Every method returns null for any input, including empty strings.
- * Callers that chain one conversion into another, such as the UTF-8 text step the Base64 summary
- * asks for, receive null and must not dereference it.
+ * that each take one string. The "文本" forms hold one byte per character (ISO-8859-1), so
+ * dn电脑utf8_文本 gives a text that bm编码Base64 can encode byte for byte. URL encoding writes
+ * %XX in capitals; decoding takes either case and '+' for a space.
  */
 using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Web;
 using Microsoft.JScript;
 using Microsoft.JScript.Vsa;
 
@@ -26,9 +29,8 @@ namespace mokuai
         // Token: 0x0600080C RID: 2060 RVA: 0x00056694 File Offset: 0x00054894
         public static string bm编码Base64(string 欲编码字符串)
         {
-            // Returns null, so an encode-then-decode round trip with the method below yields null
-            // rather than the original text.
-            return null;
+            // 每个字符当作一个字节
+            return System.Convert.ToBase64String(Encoding.GetEncoding(28591).GetBytes(欲编码字符串));
         }
 
         /// <summary>
@@ -39,9 +41,8 @@ namespace mokuai
         // Token: 0x0600080D RID: 2061 RVA: 0x000566B8 File Offset: 0x000548B8
         public static string jm解码Base64(string 欲解码字符串)
         {
-            // Returns null for every input, malformed Base64 included, so no FormatException ever
-            // reaches the caller.
-            return null;
+            // 不是合法的Base64时抛出 FormatException
+            return Encoding.GetEncoding(28591).GetString(System.Convert.FromBase64String(欲解码字符串));
         }
 
         /// <summary>
@@ -52,9 +53,8 @@ namespace mokuai
         // Token: 0x0600080E RID: 2062 RVA: 0x000566DC File Offset: 0x000548DC
         public static string dn电脑utf32(string 欲编码字符串)
         {
-            // Gives null regardless of input; a caller expecting four bytes per code point gets no
-            // string to measure.
-            return null;
+            // 每个码点四个字符（小端）
+            return Encoding.GetEncoding(28591).GetString(Encoding.UTF32.GetBytes(欲编码字符串));
         }
 
         /// <summary>
@@ -67,34 +67,32 @@ namespace mokuai
         // Token: 0x0600080F RID: 2063 RVA: 0x00056700 File Offset: 0x00054900
         public static string dn电脑utf8_文本_win7中文数字混输在war3有问题_win10又正常了(string 欲编码字符串)
         {
-            return null;
+            return dn电脑utf8_文本(欲编码字符串);
         }
 
 		// Token: 0x06000810 RID: 2064 RVA: 0x00056724 File Offset: 0x00054924
 		public static string dn电脑utf8_文本(string 欲编码字符串)
 		{
-			return null;
+			return Encoding.GetEncoding(28591).GetString(Encoding.UTF8.GetBytes(欲编码字符串));
 		}
 
 		// Token: 0x06000811 RID: 2065 RVA: 0x00056748 File Offset: 0x00054948
 		public static byte[] dn电脑utf8_字节集(string 欲编码字符串)
 		{
-			// Returns a null array, so reading Length on the result throws NullReferenceException.
-			return null;
+			return Encoding.UTF8.GetBytes(欲编码字符串);
 		}
 
 		// Token: 0x06000812 RID: 2066 RVA: 0x0005676C File Offset: 0x0005496C
 		public static byte[] dn电脑gbk_字节集(string 欲编码字符串)
 		{
-			// Same null result as the UTF-8 byte method, so callers must check before indexing.
-			return null;
+			return Encoding.GetEncoding("GBK").GetBytes(欲编码字符串);
 		}
 
 		// Token: 0x06000813 RID: 2067 RVA: 0x00056780 File Offset: 0x00054980
 		public static string urlUTF8(string 欲编码字符串)
 		{
-			// Returns null even for plain ASCII such as "abc", so it agrees with urlGBK there.
-			return null;
+			// 百分号后写大写十六进制；"abc" 原样返回，与 urlGBK 相同
+			return Regex.Replace(HttpUtility.UrlEncode(欲编码字符串, Encoding.UTF8), "%[0-9a-f]{2}", 码 => 码.Value.ToUpper());
 		}
 
 		/// <summary>
@@ -105,14 +103,14 @@ namespace mokuai
         // Token: 0x06000814 RID: 2068 RVA: 0x000567A4 File Offset: 0x000549A4
         public static string urlGBK(string 欲编码字符串)
         {
-            return null;
+            return Regex.Replace(HttpUtility.UrlEncode(欲编码字符串, Encoding.GetEncoding("GBK")), "%[0-9a-f]{2}", 码 => 码.Value.ToUpper());
         }
 
         // Token: 0x06000815 RID: 2069 RVA: 0x000567C8 File Offset: 0x000549C8
         public static string jm解码urlUTF8(string 欲解码字符串)
         {
-            // Returns null for every input, including strings with malformed percent escapes.
-            return null;
+            // 不合法的百分号转义原样保留
+            return HttpUtility.UrlDecode(欲解码字符串, Encoding.UTF8);
         }
 
 		/// <summary>
@@ -123,15 +121,14 @@ namespace mokuai
         // Token: 0x06000816 RID: 2070 RVA: 0x000567EC File Offset: 0x000549EC
         public static string jm解码urlGBK(string 欲解码字符串)
         {
-            // Matches the UTF-8 decoder's result for every input, since both give null.
-            return null;
+            return HttpUtility.UrlDecode(欲解码字符串, Encoding.GetEncoding("GBK"));
         }
 
 		// Token: 0x06000817 RID: 2071 RVA: 0x00056810 File Offset: 0x00054A10
 		public static string usc2到ansi(string 欲解码字符串)
 		{
-			// Returns null whatever the input, including null.
-			return null;
+			// ANSI（GBK）字节，每个字节一个字符
+			return Encoding.GetEncoding(28591).GetString(Encoding.GetEncoding("GBK").GetBytes(欲解码字符串));
 		}
 
 		// Token: 0x06000818 RID: 2072 RVA: 0x00056834 File Offset: 0x00054A34

@@ -252,7 +252,15 @@ namespace mokuai
         public static T[] jclj交叉连接<T>(this T[] 被连接的数组, T[] 连接的数组)
         {
             if (连接的数组 == null) return 被连接的数组;
-            return null;
+
+            // 两个数组的元素轮流取（a0, b0, a1, b1, …），较长数组剩下的接在末尾
+            var 连接后的数组 = new List<T>(被连接的数组.Length + 连接的数组.Length);
+            for (int i = 0; i < Math.Max(被连接的数组.Length, 连接的数组.Length); i++)
+            {
+                if (i < 被连接的数组.Length) 连接后的数组.Add(被连接的数组[i]);
+                if (i < 连接的数组.Length) 连接后的数组.Add(连接的数组[i]);
+            }
+            return 连接后的数组.ToArray();
         }
 
         //——————————————————————————————

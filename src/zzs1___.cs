@@ -4,8 +4,11 @@
  * software's web folder, and swaps in built-in numbers wherever a value converts to 0.
  * dqggsj读取广告数据 reads the grid size and then calls dj定价_在线. That method builds the price list from
  * the column count and the number of online ad links, so the online link list must be filled
- * before it runs. The two tj methods reset layout state and the panel and picture-box lists before
- * ads are placed.
+ * before it runs. The two tj methods place the ads given in the lists (local, or online with each
+ * link once) as a panel holding a picture box each, in hs行数 rows of ls列数 from a start point
+ * (the online one always from 777, 40 with 230 x 50 pictures and no spacing), skipping ads whose
+ * end date has passed; the pictures are files or addresses in the lists. A click on a picture sets
+ * djsy点击索引 to the ad's index in its list and opens its link.
  */
 using mokuai;
 using System;
@@ -389,6 +392,8 @@ namespace mokuai
 
         public static void tjbdgg添加本地广告_直读(Form this窗口, Control 容器, int 广告图片宽度, int 广告图片高度, int 起始x, int 起始y, int 图片间隔)
         {
+            _zztjgg正在添加广告 = true;
+
             // All three being 0 is treated as "no position given", so the fixed start of 777, 40
             // is used.
             if (起始x == 0 && 起始y == 0 && 图片间隔 == 0)
@@ -406,12 +411,23 @@ namespace mokuai
 
             }
 
+            // 过了到期时间的跳过，放满 hs行数 × ls列数 为止
+            int 已添加数 = 0;
+            for (int i = 0; i < picurl_本地.Count && 已添加数 < hs行数 * ls列数; i++)
+            {
+                if (DateTime.TryParse(picovertime_本地[i], out DateTime 到期时间) && 到期时间 < DateTime.Now) continue;
+                tjygg添加一个广告(容器, 已添加数++, 起始x, 起始y, 广告图片宽度, 广告图片高度, 图片间隔, picurl_本地[i], piclink_本地[i], i, null);
+            }
+            _sfcgtjgg是否成功添加广告 = 已添加数 > 0;
+
             _zztjgg正在添加广告 = false;
 
 
         }
         public static void tjzxgg添加在线广告_直读_不重复(Form this窗口, Control 容器, int 广告图片宽度, int 广告图片高度, int 起始x, int 起始y, int 图片间隔)
         {
+            _zztjgg正在添加广告 = true;
+
             // Fresh empty lists replace the old ones, so the property getters from now on return
             // the new lists. Code still holding the old lists keeps seeing the old controls.
             _ggmb广告面版 = new List<Panel>();
@@ -422,6 +438,41 @@ namespace mokuai
             图片间隔 = 0;
             广告图片宽度 = 230;
             广告图片高度 = 50;
+
+            // 同一链接只放一次；过了到期时间的跳过
+            var 已添加链接 = new HashSet<string>();
+            for (int i = 0; i < ggtpsz广告图片数组_在线.Count && 已添加链接.Count < hs行数 * ls列数; i++)
+            {
+                if (DateTime.TryParse(dqsjwbsz到期时间文本数组_在线[i], out DateTime 到期时间) && 到期时间 < DateTime.Now) continue;
+                if (!已添加链接.Add(ggljsz广告链接数组_在线[i])) continue;
+                tjygg添加一个广告(容器, 已添加链接.Count - 1, 起始x, 起始y, 广告图片宽度, 广告图片高度, 图片间隔, ggtpsz广告图片数组_在线[i], ggljsz广告链接数组_在线[i], i, tpbzwbsz图片标志文本数组_在线[i]);
+            }
+            _sfcgtjgg是否成功添加广告 = 已添加链接.Count > 0;
+
+            _zztjgg正在添加广告 = false;
+        }
+
+        /// <summary>
+        /// 第几个广告放在第 第几个/ls列数 行、第 第几个%ls列数 列：一个面板里一个图片框，加进容器和两个列表。
+        /// 点击图片时 djsy点击索引 设为索引，再打开链接。
+        /// </summary>
+        private static void tjygg添加一个广告(Control 容器, int 第几个, int 起始x, int 起始y, int 宽度, int 高度, int 间隔, string 图片地址, string 链接, int 索引, string 图片标志)
+        {
+            var 面板 = new Panel
+            {
+                Location = new System.Drawing.Point(起始x + 第几个 % ls列数 * (宽度 + 间隔), 起始y + 第几个 / ls列数 * (高度 + 间隔)),
+                Size = new System.Drawing.Size(宽度, 高度)
+            };
+            var 图片框 = new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.StretchImage, Tag = 图片标志, ImageLocation = 图片地址 };
+            图片框.Click += (发送者, 参数) =>
+            {
+                djsy点击索引 = 索引;
+                System.Diagnostics.Process.Start(链接);
+            };
+            面板.Controls.Add(图片框);
+            容器.Controls.Add(面板);
+            _ggmb广告面版.Add(面板);
+            _ggtpk广告图片框.Add(图片框);
         }
 
     }
