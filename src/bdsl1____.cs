@@ -13,7 +13,13 @@ namespace mokuai
         // Token: 0x06000EAF RID: 3759 RVA: 0x00091D08 File Offset: 0x0008FF08
         public static void sc1删除_id列_标题为id<T>(this BindingList<T> 准备删除的绑定数列, params long[] 要删除的id)
         {
-           
+            for (int i = 准备删除的绑定数列.Count - 1; i >= 0; i--)
+            {
+                if (System.Array.IndexOf(要删除的id, System.Convert.ToInt64(fs1反射.mqsxz名取属性值(准备删除的绑定数列[i], "id"))) >= 0)
+                {
+                    准备删除的绑定数列.RemoveAt(i);
+                }
+            }
         }
 
 

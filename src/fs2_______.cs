@@ -1,7 +1,7 @@
 /*
  * Declares a generic lookup, limited by where T : new() to types with a public parameterless
- * constructor, that takes a table name, a column name and an integer value. As shown, it returns
- * null for every input, so callers must check before iterating.
+ * constructor, that reads the rows of a table whose column holds an integer value into new T
+ * objects, each property filled from the column of its name.
  */
 using System.Collections.Generic;
 using System.Reflection;  //2009-10-14增加引用
@@ -25,7 +25,25 @@ namespace mokuai
         /// <returns>一个类中属性项的集合</returns>
         public static List<T> czsj查找数据_返回一个对象_数列(string 表名, string 查找的列名, int 查找的值)
         {
-            return null;
+            return sjksql1数据库.zx执行("SELECT * FROM " + 表名 + " WHERE " + 查找的列名 + " = @p0", 命令 =>
+            {
+                var 数列 = new List<T>();
+                using (var 读取器 = 命令.ExecuteReader())
+                {
+                    while (读取器.Read())
+                    {
+                        T 对象 = new T();
+                        foreach (PropertyInfo 属性 in typeof(T).GetProperties())
+                        {
+                            // 空值按默认值；sqlite 的整数是 long，转为属性的类型
+                            object 值 = 读取器[属性.Name];
+                            属性.SetValue(对象, 值 is System.DBNull ? null : System.Convert.ChangeType(值, 属性.PropertyType), null);
+                        }
+                        数列.Add(对象);
+                    }
+                }
+                return 数列;
+            }, 查找的值);
 
         }
     }

@@ -1,6 +1,6 @@
 /*
- * Declares per-row-type helpers for a ComboBox; the index setter takes a list and an id value but
- * leaves the combo box unchanged.
+ * Declares per-row-type helpers for a ComboBox bound to a list: Get makes a new row, and the index
+ * setter selects the item whose id column holds the given value (SelectedIndex -1 when none does).
  */
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -12,8 +12,7 @@ namespace mokuai
         #region 方法
         public static 行_类 Get()
         {
-            // Yields default(行_类), so reference row types get null here.
-            return default;
+            return new 行_类();
         }
 
         #region 选择
@@ -31,7 +30,8 @@ namespace mokuai
              object id值,  string id列标题 = "id"
             )
         {
-
+            // 按文本比较，int 的 id值 也能找到 long 的 id
+            组合框.SelectedIndex = 数据源.FindIndex(i => System.Convert.ToString(fs1反射.mqsxz名取属性值(i, id列标题)) == System.Convert.ToString(id值));
         }
         #endregion
 

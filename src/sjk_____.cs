@@ -1,7 +1,7 @@
 /*
- * Adds a CheckedListBox extension that takes a typed list plus caption, value and checked column
- * names, defaulting to id and gouxuan; the body is empty, so calling it leaves the list box
- * unchanged.
+ * Adds a CheckedListBox extension that binds a typed list, showing the caption column and taking
+ * the value column (default id), and checks each item whose checked column (default gouxuan) is
+ * true or non-zero.
  */
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -24,6 +24,13 @@ namespace mokuai
         /// <param name="checked列标题"></param>
         public static void bdsj绑定数据<类名>(this CheckedListBox 选择列表框, List<类名> 数据源, string 标题列名, string 值列名 = "id", string checked列标题 = "gouxuan")
         {
+            选择列表框.DataSource = 数据源;
+            选择列表框.DisplayMember = 标题列名;
+            选择列表框.ValueMember = 值列名;
+            for (int i = 0; i < 数据源.Count; i++)
+            {
+                选择列表框.SetItemChecked(i, System.Convert.ToBoolean(fs1反射.mqsxz名取属性值(数据源[i], checked列标题)));
+            }
         }
 
 
