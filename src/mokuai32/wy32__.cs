@@ -4,12 +4,16 @@
  * take a URL and an encoding choice. The WinINet call order is InternetOpen, InternetConnect,
  * HttpOpenRequest, optionally HttpAddRequestHeaders, then HttpSendRequest, then InternetReadFile
  * until no bytes arrive, and finally InternetCloseHandle on every handle. An instance holds a
- * header dictionary alongside AddHeader.
+ * header dictionary alongside AddHeader and sends it with each request of qwy取网页; the static
+ * entry points fetch through a new instance. The text is decoded as GBK or UTF-8, and a failed call
+ * gives null.
  */
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net.Security;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.VisualBasic;
@@ -58,7 +62,7 @@ namespace mokuai32
         /// Holds one value per header name; the Dictionary indexer overwrites a repeated name,
         /// while Add throws on it.
         /// </summary>
-        Dictionary<string, string> m_headers;
+        Dictionary<string, string> m_headers = new Dictionary<string, string>();
 
         [DllImport("without.dll")]
         private static extern IntPtr fwdx_u(IntPtr 输出字节集, int 输出字节集长度, int 是否仅检查逗号);
@@ -155,24 +159,64 @@ public static extern IntPtr HttpOpenRequest(
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddHeader(string header, string value)
         {
+            m_headers[header] = value;
+        }
+
+        /// <summary>
+        /// 取网页：GET 网址，带上本对象的请求头，按 GBK(0) 或 UTF-8(1) 解码；失败返回 null
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string qwy取网页(string 网址, int 编码0GBK_1UTF8)
+        {
+            Uri 地址 = new Uri(网址);
+            IntPtr 会话 = InternetOpen("Mozilla/5.0", INTERNET_OPEN_TYPE_PRECONFIG, null, null, 0);
+            IntPtr 连接 = InternetConnect(会话, 地址.Host, (UInt32)地址.Port, null, null, INTERNET_SERVICE_HTTP, 0, 0);
+            IntPtr 请求 = HttpOpenRequest(连接, "GET", 地址.PathAndQuery, HTTP_VERSION, null, null, INTERNET_FLAG_RELOAD | INTERNET_FLAG_NO_CACHE_WRITE | INTERNET_FLAG_KEEP_CONNECTION, 0);
+            foreach (KeyValuePair<string, string> 头 in m_headers)
+            {
+                HttpAddRequestHeaders(请求, 头.Key + ": " + 头.Value + "\r\n", UInt32.MaxValue, HTTP_ADDREQ_FLAG_ADD | HTTP_ADDREQ_FLAG_REPLACE);
+            }
+            string 文本 = null;
+            if (HttpSendRequest(请求, null, 0, 0, 0))
+            {
+                MemoryStream 内容 = new MemoryStream();
+                byte[] 缓冲 = new byte[4096];
+                int 读到;
+                // 读到 0 字节时正文已读完
+                while (InternetReadFile(请求, 缓冲, 缓冲.Length, out 读到) && 读到 > 0)
+                {
+                    内容.Write(缓冲, 0, 读到);
+                }
+                文本 = (编码0GBK_1UTF8 == 0 ? Encoding.GetEncoding(936) : Encoding.UTF8).GetString(内容.ToArray());
+            }
+            InternetCloseHandle(请求);
+            InternetCloseHandle(连接);
+            InternetCloseHandle(会话);
+            return 文本;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string fwdx访问对象(string 网址, int 编码0GBK_1UTF8)
         {
-            return null;
+            return new wy32网页().qwy取网页(网址, 编码0GBK_1UTF8);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string fw2访问2次_源码没中文再取一次(string url, int 编码G0U1)
         {
-            return null;
+            string 源码 = fw访问(url, 编码G0U1);
+            // 取失败(null)也算没中文
+            if (源码 == null || !Regex.IsMatch(源码, "[\u4e00-\u9fa5]"))
+            {
+                源码 = fw访问(url, 编码G0U1);
+            }
+            return 源码;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string fw访问(string url, int 编码G0U1)
         {
-            return null;
+            return fwdx访问对象(url, 编码G0U1);
         }
         
     }
