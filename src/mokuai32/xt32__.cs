@@ -33,7 +33,7 @@ namespace mokuai32
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool jc检测虚拟机()
         {
-            return true;
+            return isxuniji();
         }
     }
 }
@@ -87,6 +87,10 @@ public const int SWP_NOSIZE = 0x0001;
                 public IntPtr hwndMenuOwner;
                 public IntPtr hwndMoveSize;
                 public IntPtr hwndCaret;
+                /// <summary>
+                /// 插入符所在区域；少了它 cbSize 对不上，调用总是失败
+                /// </summary>
+                public 矩形区域 rcCaret;
             }
             #endregion 
             #region 常用结构体
@@ -229,7 +233,13 @@ public const int SWP_NOSIZE = 0x0001;
             [MethodImpl(MethodImplOptions.NoInlining)]
             public static GUITHREADINFO? GetGuiThreadInfo(IntPtr hwnd)
             {
-                return null;
+                GUITHREADINFO 信息 = new GUITHREADINFO();
+                信息.cbSize = Marshal.SizeOf(信息);
+                if (!GetGUIThreadInfo(GetWindowThreadProcessId(hwnd, IntPtr.Zero), ref 信息))
+                {
+                    return null;
+                }
+                return 信息;
             }
 
             /// <summary>

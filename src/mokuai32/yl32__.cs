@@ -17,7 +17,7 @@ namespace mokuai32
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int qz取值()
         {
-            return 0;
+            return getvolumn();
         }
     }
 }
