@@ -101,6 +101,7 @@ public class SystemTests
         Assert.Equal(20f, 提示.Font.Size);
         等待(() => !提示.Visible);
         Assert.False(提示.Visible);
+        提示.Dispose();
     }
 
     [Fact]
