@@ -150,12 +150,23 @@ public class SystemTests
         xt1系统.gj关机();
         Assert.False(xt1系统.zrqsj2置日期时间_API_需要以管理员身份运行("2001-02-03 04:05:06"));
         Assert.False(xt1系统.zrqsj2置日期时间_API_需要以管理员身份运行(""));
-        Assert.True(xt1系统.qjpsbkxsj取键盘鼠标空闲时间_s() >= 0);
-        Assert.False(xt1系统.sfyqpcx是否有全屏程序_桌面不算());
+        // 替身答开机以来没有输入
+        Assert.InRange(xt1系统.qjpsbkxsj取键盘鼠标空闲时间_s() - (uint)Environment.TickCount / 1000, -1, 1);
+        bool 有网卡启用 = Directory.GetDirectories("/sys/class/net").Any(d => Path.GetFileName(d) != "lo"
+            && (Convert.ToInt32(File.ReadAllText(d + "/flags").Trim(), 16) & 1) != 0);
+        Assert.Equal(有网卡启用, xt1系统.wlsflj网络是否连接_有问题());
+        // 没有别的程序的窗口：无全屏程序、无桌面窗口，显示桌面与桌面图标什么也不动
+        Assert.False(xt1系统.sfyqpcx是否有全屏程序_属性);
         Assert.Equal(IntPtr.Zero, xt1系统.zmjb桌面句柄);
         xt1系统.ychxszmtb隐藏或显示桌面图标_win10无效();
         xt1系统.xszm显示桌面();
-        Assert.Equal(0, yl32音量.qz取值());
         Assert.Null(API.ck窗口.GetGuiThreadInfo(IntPtr.Zero));
+    }
+
+    [Fact]
+    public void 音量与虚拟机取自本机()
+    {
+        Assert.Equal(0, yl32音量.qz取值()); // 没有声卡
+        Assert.Equal(File.ReadAllText("/proc/cpuinfo").Contains(" hypervisor"), xt32系统.sfxnj是否虚拟机);
     }
 }
