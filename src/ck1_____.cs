@@ -5,7 +5,9 @@
  * turns it into the owning thread and process ids. A process id then feeds OpenProcess, whose
  * handle TerminateProcess uses and CloseHandle must release, in that order. Several entry points
  * are bound twice under different names or parameter types, so callers can pass int, nint or
- * IntPtr handles.
+ * IntPtr handles. The helpers find, read and act on windows through these calls and API.ck窗口;
+ * for this program's own forms and controls they take the title, process and top-most state
+ * from .NET, and process names and paths always come from System.Diagnostics.Process.
  */
 using System;
 using System.Diagnostics;
@@ -13,6 +15,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace mokuai
@@ -192,17 +195,50 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void fswb发送文本(string text)
         {
+            // 用SendKeys模拟按键，打到当前焦点上
+            SendKeys.SendWait(text);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void djkj点击控件(IntPtr 父窗口句柄, string 控件标题,
             string 没找到控件句柄结束的进程_不带扩展名 = null, bool 是否判断点击成功 = true)
         {
+            IntPtr 控件句柄 = qkjjb取控件句柄(父窗口句柄, 控件标题);
+            if (控件句柄 == IntPtr.Zero)
+            {
+                if (没找到控件句柄结束的进程_不带扩展名 != null)
+                {
+                    foreach (Process 进程 in Process.GetProcessesByName(没找到控件句柄结束的进程_不带扩展名))
+                    {
+                        IntPtr 进程句柄 = OpenProcess(PROCESS_ALL_ACCESS, 0, 进程.Id);
+                        TerminateProcess(进程句柄, 0);
+                        CloseHandle(进程句柄);
+                    }
+                }
+                return;
+            }
+            // 0x00F5 为 BM_CLICK
+            API.ck窗口.SendMessage(控件句柄, 0x00F5, 0, 0);
+            // 点击后父窗口还在显示就是没点成功，处理窗口后再点一次
+            if (是否判断点击成功 && sfkj是否可见(父窗口句柄))
+            {
+                clck处理窗口(父窗口句柄);
+                API.ck窗口.SendMessage(控件句柄, 0x00F5, 0, 0);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void clck处理窗口(IntPtr 窗口句柄)
         {
+            // 最小化的先还原(OpenIcon 同时激活)，否则放到前台
+            if (窗口句柄.sfzxh是否最小化())
+            {
+                hy还原(窗口句柄);
+            }
+            else
+            {
+                API.ck窗口.SetForegroundWindow(窗口句柄);
+            }
         }
 
         /// <summary>
@@ -211,36 +247,97 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void fswbdjd发送文本到焦点(IntPtr 句柄, string 待发送文本)
         {
+            // WM_SETTEXT 把整段文本放进该窗口的焦点控件
+            API.ck窗口.SendMessage(zsrjd置输入焦点_返回焦点句柄_QQ无法置焦点(句柄), API.ck窗口.WM_SETTEXT, 0, 待发送文本);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void fswbdjd发送文本到焦点_游戏输不了(string 待发送文本)
         {
+            IntPtr 焦点 = (IntPtr)zsrjd置输入焦点_返回焦点句柄_QQ无法置焦点(API.ck窗口.GetForegroundWindow());
+            // 逐字发 WM_IME_CHAR 消息，游戏不收窗口消息，所以输不了
+            foreach (char 字 in 待发送文本)
+            {
+                API.ck窗口.SendMessage(焦点, API.ck窗口.WM_IME_CHAR, 字, 0);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void fswbdjd发送文本到焦点_测试_追加模式(string 待发送文本)
         {
+            // 文本先进剪贴板，再用 WM_PASTE 粘到焦点的插入点上
+            xjtb写剪贴板(待发送文本);
+            API.ck窗口.SendMessage((IntPtr)zsrjd置输入焦点_返回焦点句柄_QQ无法置焦点(API.ck窗口.GetForegroundWindow()), API.ck窗口.WM_PASTE, 0, 0);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void fswbdjd发送文本到焦点_中文乱码(string 待发送文本)
         {
+            IntPtr 焦点 = (IntPtr)zsrjd置输入焦点_返回焦点句柄_QQ无法置焦点(API.ck窗口.GetForegroundWindow());
+            // 逐字发 WM_CHAR，走 ANSI 的 SendMessage，中文会乱码
+            foreach (char 字 in 待发送文本)
+            {
+                API.ck窗口.SendMessage(焦点, API.ck窗口.WM_CHAR, 字, 0);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void fswbdjd发送文本到焦点_utf8_全角_奇数加空格(string 待发送文本, short 键代码, short 功能键值,
             bool 是否还原原剪贴板内容 = false)
         {
+            if (待发送文本.Length % 2 == 1)
+            {
+                待发送文本 += " ";
+            }
+            string 原剪贴板内容 = xjtb写剪贴板(待发送文本);
+            SendKeys.SendWait("^v");
+            if (键代码 > 0)
+            {
+                // 功能键值: 1 Alt, 2 Ctrl, 4 Shift, 可相加
+                string 前缀 = "";
+                if ((功能键值 & 1) != 0) 前缀 += "%";
+                if ((功能键值 & 2) != 0) 前缀 += "^";
+                if ((功能键值 & 4) != 0) 前缀 += "+";
+                Keys 键 = (Keys)键代码;
+                SendKeys.SendWait(前缀 + "{" + (键 == Keys.Enter ? "ENTER" : 键.ToString().ToLower()) + "}");
+            }
+            if (是否还原原剪贴板内容)
+            {
+                // 等目标窗口粘贴完再还原
+                Thread.Sleep(500);
+                xjtb写剪贴板(原剪贴板内容);
+            }
         }
 
         /// <summary>
-        /// 关闭
+        /// 剪贴板要在STA线程里读写；返回写入前的文本，空文本不写入
+        /// </summary>
+        private static string xjtb写剪贴板(string 文本)
+        {
+            string 原文本 = null;
+            Thread 线程 = new Thread(() =>
+            {
+                原文本 = Clipboard.GetText();
+                if (!string.IsNullOrEmpty(文本)) Clipboard.SetText(文本);
+            });
+            线程.SetApartmentState(ApartmentState.STA);
+            线程.Start();
+            线程.Join();
+            return 原文本;
+        }
+
+        /// <summary>
+        /// 关闭：结束窗口所属的进程
         /// </summary>
         /// <param name="窗口句柄"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void gb关闭(IntPtr 窗口句柄)
         {
+            int 进程ID = 0;
+            GetWindowThreadProcessId(窗口句柄, ref 进程ID);
+            IntPtr 进程句柄 = OpenProcess(PROCESS_ALL_ACCESS, 0, 进程ID);
+            TerminateProcess(进程句柄, 0);
+            CloseHandle(进程句柄);
         }
 
         /// <summary>
@@ -251,7 +348,7 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string qlj取路径(IntPtr hwnd)
         {
-            return null;
+            return Process.GetProcessById(hwnd.qckpid取窗口PID()).MainModule.FileName;
         }
 
 
@@ -264,6 +361,7 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void qdxszdjc前端显示指定进程(Process 进程实例)
         {
+            clck处理窗口(进程实例.MainWindowHandle);
         }
 
         /// <summary>
@@ -274,7 +372,14 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int qckpid取窗口PID(this IntPtr 窗口句柄)
         {
-            return 0;
+            // 本程序自己的窗体和控件，进程由 .NET 给出
+            if (Control.FromHandle(窗口句柄) != null)
+            {
+                return Process.GetCurrentProcess().Id;
+            }
+            int 进程ID = 0;
+            GetWindowThreadProcessId(窗口句柄, ref 进程ID);
+            return 进程ID;
         }
 
 
@@ -287,7 +392,7 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IntPtr qckjb取窗口句柄_null参数传不了(string 标题, string 类名 = null)
         {
-            return new IntPtr();
+            return API.ck窗口.FindWindow(类名, 标题);
         }
 
         /// <summary>
@@ -299,7 +404,8 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IntPtr qckjb取窗口句柄(string 标题, string 类名 = null)
         {
-            return new IntPtr();
+            // 父窗口为零即在顶层窗口中找，null 的类名或标题不作限制
+            return API.ck窗口.FindWindowEx(IntPtr.Zero, IntPtr.Zero, 类名, 标题);
         }
 
 
@@ -310,7 +416,7 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IntPtr qckjbjh取窗口句柄_激活_桌面不为0()
         {
-            return new IntPtr();
+            return API.ck窗口.GetForegroundWindow();
         }
 
 
@@ -321,7 +427,8 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IntPtr qckjbjh取窗口句柄_激活_桌面为0_判断进程有问题_视频全屏居然也为0()
         {
-            return new IntPtr();
+            // 只认本线程的窗口，别的进程激活时为0
+            return API.ck窗口.GetActiveWindow();
         }
 
 
@@ -332,42 +439,52 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IntPtr qckjbdc取窗口句柄_顶层_问题()
         {
-            return new IntPtr();
+            // Z序最上面的顶层窗口
+            return API.ck窗口.GetTopWindow(IntPtr.Zero);
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IntPtr qzjb取祖句柄(IntPtr 窗口句柄)
         {
-            return IntPtr.Zero;
+            // 3 沿父窗口和归属窗口一直找到根
+            return GetAncestor(窗口句柄, 3);
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IntPtr qctjb取窗体句柄_鼠标()
         {
-            return IntPtr.Zero;
+            // 鼠标下的控件，再取其根窗体
+            return GetAncestor(qckjbzb取控件句柄_坐标(Control.MousePosition), 2);
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IntPtr qckjb取窗口句柄_父窗口(IntPtr 窗口句柄)
         {
-            return IntPtr.Zero;
+            return API.ck窗口.GetParent(窗口句柄);
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IntPtr qkjjb取控件句柄(IntPtr 父窗口句柄, string 控件标题)
         {
-            return IntPtr.Zero;
+            return API.ck窗口.FindWindowEx(父窗口句柄, IntPtr.Zero, null, 控件标题);
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static StringBuilder qbt取标题(IntPtr 窗口句柄)
         {
-            return null;
+            Control 控件 = Control.FromHandle(窗口句柄);
+            if (控件 != null)
+            {
+                return new StringBuilder(控件.Text);
+            }
+            StringBuilder 标题 = new StringBuilder(256);
+            API.ck窗口.GetWindowText(窗口句柄, 标题, 标题.Capacity);
+            return 标题;
         }
 
 
@@ -379,27 +496,34 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string qlm取类名(this IntPtr 窗口句柄)
         {
-            return null;
+            StringBuilder 类名 = new StringBuilder(256);
+            API.ck窗口.GetClassName(窗口句柄, 类名, 类名.Capacity);
+            return 类名.ToString();
         }
 
 
         /// <summary>
-        /// 获取窗口进程名
+        /// 获取窗口进程名；给了进程名时，不在其中就返回null
         /// </summary>
         /// <param name="窗口句柄"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string qjcm取进程名(this IntPtr 窗口句柄, params string[] 进程名_不带exe)
         {
-            return null;
+            string 进程名 = Process.GetProcessById(窗口句柄.qckpid取窗口PID()).ProcessName;
+            if (进程名_不带exe.Length > 0 && Array.IndexOf(进程名_不带exe, 进程名) < 0)
+            {
+                return null;
+            }
+            return 进程名;
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IntPtr qckjxqy取窗口矩形区域(IntPtr hwnd, out API.ck窗口.矩形区域 rc)
         {
-            rc = default(API.ck窗口.矩形区域);
-            return IntPtr.Zero;
+            // 失败时为0
+            return (IntPtr)API.ck窗口.GetWindowRect(hwnd, out rc);
         }
 
 
@@ -410,7 +534,9 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool sfjhzm是否激活桌面()
         {
-            return true;
+            // 桌面激活时前台是 Progman 或 WorkerW 窗口
+            string 类名 = qckjbjh取窗口句柄_激活_桌面不为0().qlm取类名();
+            return 类名 == "Progman" || 类名 == "WorkerW";
         }
 
         /// <summary>
@@ -421,7 +547,9 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool sfwzd是否无遮挡(this Form this窗口)
         {
-            return true;
+            // 窗体中心点下的根窗体就是自己时无遮挡
+            Point 中心 = new Point(this窗口.Left + this窗口.Width / 2, this窗口.Top + this窗口.Height / 2);
+            return GetAncestor(qckjbzb取控件句柄_坐标(中心), 2) == this窗口.Handle;
         }
 
 
@@ -433,7 +561,8 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool sfzd是否置顶_安(this Form 窗体)
         {
-            return true;
+            // TopMost 只记得 .NET 设的置顶，API 设的要看扩展样式
+            return 窗体.TopMost || sfzd是否置顶(窗体.Handle);
         }
 
 
@@ -445,27 +574,29 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool sfzd是否置顶(IntPtr 窗口句柄)
         {
-            return true;
+            // -20 为 GWL_EXSTYLE，0x8 为 WS_EX_TOPMOST
+            return (API.ck窗口.GetWindowLongA(窗口句柄, -20) & 0x8) != 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool sfzxh是否最小化(this IntPtr 句柄)
         {
-            return true;
+            // -16 为 GWL_STYLE，0x20000000 为 WS_MINIMIZE
+            return (API.ck窗口.GetWindowLongA(句柄, -16) & 0x20000000) != 0;
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool sfjh是否激活(this Form this窗口)
         {
-            return true;
+            return API.ck窗口.GetForegroundWindow() == this窗口.Handle;
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool sfjhhdc是否激活或顶层(this Form this窗口)
         {
-            return true;
+            return this窗口.sfjh是否激活() || API.ck窗口.GetTopWindow(IntPtr.Zero) == this窗口.Handle;
         }
 
         /// <summary>
@@ -476,47 +607,92 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool sfsyjc是否属于进程(this IntPtr 窗口句柄, params string[] 进程名_不区分大小写)
         {
-            return true;
+            string 进程名 = 窗口句柄.qjcm取进程名();
+            return Array.Exists(进程名_不区分大小写, 名 => string.Equals(名, 进程名, StringComparison.OrdinalIgnoreCase));
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void tdxxzs投递消息整数(IntPtr hwnd, int msg, uint wParam, long lParam)
         {
+            API.ck窗口.PostMessage(hwnd, msg, wParam, lParam);
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void zdqdck置顶前端窗口_已置顶取消(bool 鼠标指向的窗口 = true)
         {
+            IntPtr 窗口 = 鼠标指向的窗口 ? qctjb取窗体句柄_鼠标() : API.ck窗口.GetForegroundWindow();
+            if (sfzd是否置顶(窗口))
+            {
+                // -2 为 HWND_NOTOPMOST，取消置顶
+                API.ck窗口.SetWindowPos(窗口, -2, 0, 0, 0, 0, API.ck窗口.SWP_NOMOVE | API.ck窗口.SWP_NOSIZE);
+            }
+            else
+            {
+                zd1置顶(窗口);
+            }
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int zsrjd置输入焦点_返回焦点句柄_QQ无法置焦点(IntPtr 句柄)
         {
-            return 0;
+            // 关联到窗口所在线程的输入，才能置它为前台并取回它的焦点句柄
+            int 本线程 = hqsbf获取识别符();
+            int 窗口线程 = hqckgl获取窗口关联((int)句柄, 0);
+            jcgl进程关联(本线程, 窗口线程, 1);
+            API.ck窗口.SetForegroundWindow(句柄);
+            int 焦点句柄 = qjd取焦点_返回焦点句柄();
+            jcgl进程关联(本线程, 窗口线程, 0);
+            return 焦点句柄;
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void zd1置顶(IntPtr 句柄)
         {
+            // 本程序的窗体用 TopMost，.NET 才知道它已置顶
+            Form 窗体 = Control.FromHandle(句柄) as Form;
+            if (窗体 != null)
+            {
+                窗体.TopMost = true;
+                return;
+            }
+            // HWND_TOP 在此为 -1，即 HWND_TOPMOST
+            API.ck窗口.SetWindowPos(句柄, API.ck窗口.HWND_TOP, 0, 0, 0, 0, API.ck窗口.SWP_NOMOVE | API.ck窗口.SWP_NOSIZE);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void zd2置底(IntPtr 句柄)
         {
+            // 放到最底层，同时取消置顶
+            Form 窗体 = Control.FromHandle(句柄) as Form;
+            if (窗体 != null)
+            {
+                窗体.TopMost = false;
+                窗体.SendToBack();
+                return;
+            }
+            API.ck窗口.SetWindowPos(句柄, API.ck窗口.HWND_BOTTOM, 0, 0, 0, 0, API.ck窗口.SWP_NOMOVE | API.ck窗口.SWP_NOSIZE);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void zbt置标题(IntPtr 句柄, string str)
         {
+            Control 控件 = Control.FromHandle(句柄);
+            if (控件 != null)
+            {
+                控件.Text = str;
+                return;
+            }
+            API.ck窗口.SetWindowText((int)句柄, str);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void zjd置焦点(IntPtr 句柄)
         {
+            API.ck窗口.SetForegroundWindow(句柄);
         }
 
         #endregion
