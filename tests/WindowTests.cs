@@ -59,6 +59,8 @@ namespace mokuai.Tests
             }
             // 0x0010 为 WM_CLOSE；句柄已关，投递不抛
             Assert.Null(Record.Exception(() => ck1窗口_外部.tdxxzs投递消息整数(句柄, 0x0010, 0, 0)));
+            // 已关句柄取不到进程，关闭时不结束任何进程，也不崩溃
+            Assert.Null(Record.Exception(() => ck1窗口_外部.gb关闭(句柄)));
         }
     }
 }

@@ -59,8 +59,9 @@ HANDLE OpenProcess(DWORD access, BOOL inherit, DWORD pid)
 	p = malloc(sizeof *p); *p = pid;
 	return p;
 }
-BOOL TerminateProcess(pid_t *process, DWORD code) { return kill(*process, SIGKILL) ? fail(5) : 1; }
-BOOL CloseHandle(pid_t *process) { free(process); return 1; }
+/* A null handle (OpenProcess failed) fails with ERROR_INVALID_HANDLE, as on Windows. */
+BOOL TerminateProcess(pid_t *process, DWORD code) { return !process ? fail(6) : kill(*process, SIGKILL) ? fail(5) : 1; }
+BOOL CloseHandle(pid_t *process) { if (!process) return fail(6); free(process); return 1; }
 
 /* Code page 65001 is UTF-8, 0 the ANSI code page of Chinese Windows (936, GBK); others go to iconv as CPnnn. */
 int MultiByteToWideChar(DWORD page, DWORD flags, const char *text, int length, uint16_t *wide, int widelength)
