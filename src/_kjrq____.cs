@@ -1,6 +1,7 @@
 /*
- * Extends DateTimePicker with a method that subscribes a handler to its ValueChanged event; every
- * call adds one more subscription.
+ * Extends DateTimePicker with a method that gives the picker its saved value (kept per control
+ * Name through kj1控件's control settings) and then saves each change from its ValueChanged event;
+ * every call adds one more subscription.
  */
 using System;
 using System.Windows.Forms;
@@ -14,8 +15,11 @@ namespace mokuai {
 
         public static void dxpz读写配置(this DateTimePicker 日期选择器)
         {
+            // 没保存过(空文本)就不动
+            DateTime 日期;
+            if (DateTime.TryParse(日期选择器.dpz读配置(), out 日期)) 日期选择器.Value = 日期;
             日期选择器.ValueChanged += (object sender, EventArgs e) => {
-                
+                日期选择器.xpz写配置(日期选择器.Value.ToString("s"));
             }; //事件赋值。
             
         }
