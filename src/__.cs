@@ -1,5 +1,5 @@
 /*
- * Holds a text property that always reads null and discards assignments.
+ * Holds the feedback QQ, set directly by the program and read back by the QQ pop-up (bc1报错.tcqq弹窗QQ).
  */
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
@@ -12,11 +12,14 @@ namespace mokuai
 		{
 			get
 			{
-				return null;
+				return 反馈QQ;
 			}
 			set
 			{
+				反馈QQ = value;
 			}
 		}
+
+		private static string 反馈QQ;
 	}
 }

@@ -1,11 +1,13 @@
 /*
  * Groups the program's error, debug and clipboard helpers as static methods, most of them
- * extension methods on Exception, object or string, so callers write value.method(). Every method
- * here returns at once without reading its arguments, showing a window, writing a file or touching
- * the two static fields. Each call therefore has no effect for any input, including null receivers
- * and empty strings, and no call order matters.
+ * extension methods on Exception, object or string, so callers write value.method(). The pop-ups
+ * are message boxes on the calling thread; the debug output goes to System.Diagnostics.Debug, the
+ * debug text to the log file in the program folder's log folder, and the exception settings to
+ * 配置\异常提示.txt (a 申配置节 file). "Debug mode" means a debugger is attached to the program.
  */
 using System;
+using System.Diagnostics;
+using Microsoft.Win32;
 using System.IO;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
@@ -16,13 +18,14 @@ namespace mokuai
 	public static class bc1报错
 	{
 		/// <summary>
-		/// Public, writable text shared across the process; no method in this class reads or
-		/// assigns it, so it stays null until other code sets it.
+		/// Feedback line the exception pop-ups append after their text, starting with its own two
+		/// line breaks. It stays null (nothing appended) until the program sets it.
 		/// </summary>
 		public static string fkts反馈提示_前方带两个换行;
 
 		/// <summary>
-		/// Like the field above, it is null by default and no method here consults it.
+		/// Text the program shows where an update check fails. It is null until the program sets it,
+		/// and no method here consults it.
 		/// </summary>
 		public static string ycts异常提示_检测更新失败;
 
@@ -33,7 +36,8 @@ namespace mokuai
 		// Token: 0x06000C34 RID: 3124 RVA: 0x00081F40 File Offset: 0x00080140
 		public static void gxts更新提示_链接窗口(string 提示内容)
 		{
-			return;
+			// 链接到购买链接（代理配置），标题为版本号；关闭后程序照常运行
+			kj1控件.ljtsk2链接提示框(提示内容, dl1代理.gmlj购买链接, "", false);
 		}
 
 		/// <summary>
@@ -45,8 +49,8 @@ namespace mokuai
 		public static void tstc调试弹窗(this object 提示文本, object 追加提示_无换行 = null)
 		{
 			// Because this is an extension method on object, calling it on a null value does not
-			// throw, since the body never dereferences either argument.
-			return;
+			// throw: null texts show as empty.
+			MessageBox.Show(提示文本 + "" + 追加提示_无换行, "调试弹窗");
 		}
 
 		/// <summary>
@@ -58,33 +62,50 @@ namespace mokuai
 		// Token: 0x06000C36 RID: 3126 RVA: 0x00081F6C File Offset: 0x0008016C
 		public static void tssc调试输出(this object 提示内容, object 前方提示内容 = null, object 自带中括号的提示内容 = null)
 		{
-			return;
+			// 例：前方提示内容[自带中括号的提示内容]提示内容；没有中括号内容时不加中括号
+			Debug.WriteLine(前方提示内容 + (自带中括号的提示内容 == null ? "" : "[" + 自带中括号的提示内容 + "]") + 提示内容);
 		}
 
+		/// <summary>
+		/// 调试文本加上时间，追加到日志文件夹里的 调试.txt
+		/// </summary>
 		// Token: 0x06000C37 RID: 3127 RVA: 0x00081F70 File Offset: 0x00080170
 		public static void tsxwb调试写文本(this string 提示文本)
 		{
-			return;
+			cjrzwjj创建日志文件夹();
+			File.AppendAllText(Path.Combine(Application.StartupPath, "log", "调试.txt"), DateTime.Now + " " + 提示文本 + Environment.NewLine);
 		}
 
 		// Token: 0x06000C38 RID: 3128 RVA: 0x00081F94 File Offset: 0x00080194
 		public static void tszjqbtc调试置剪切板弹窗(this string 需置剪贴板的文本, string 错误提示 = null)
 		{
-			// Returns without touching the clipboard, so whatever the clipboard held before the
-			// call is still there afterwards.
-			return;
+			try
+			{
+				Clipboard.SetText(需置剪贴板的文本);
+				MessageBox.Show(需置剪贴板的文本, "调试：已置剪切板");
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(错误提示 ?? ex.Message, "调试：置剪切板失败");
+			}
 		}
 
+		/// <summary>
+		/// 调试输出一行五角星，在输出里好找
+		/// </summary>
 		// Token: 0x06000C3A RID: 3130 RVA: 0x00081FB8 File Offset: 0x000801B8
 		public static void wjxts五角星调试()
 		{
-			return;
+			"★★★★★★★★★★".tssc调试输出();
 		}
 
+		/// <summary>
+		/// 程序所在文件夹下的 log 文件夹，已有时不做事
+		/// </summary>
 		// Token: 0x06000C3B RID: 3131 RVA: 0x00081FBC File Offset: 0x000801BC
 		public static void cjrzwjj创建日志文件夹()
 		{
-			return;
+			Directory.CreateDirectory(Path.Combine(Application.StartupPath, "log"));
 		}
 
 
@@ -92,58 +113,91 @@ namespace mokuai
 		// Token: 0x06000C3E RID: 3134 RVA: 0x00081FE4 File Offset: 0x000801E4
 		public static void fxctc非线程弹窗(this Exception ex, string 文本_消息堆栈后_反馈前 = "", bool 调试模式才提示 = false)
 		{
-			// Both optional arguments are ignored, so debug and normal runs behave the same.
-			return;
+			// 调试模式：程序挂着调试器
+			if (调试模式才提示 && !Debugger.IsAttached)
+			{
+				return;
+			}
+			MessageBox.Show(ex.Message + "\r\n" + ex.StackTrace + 文本_消息堆栈后_反馈前 + fkts反馈提示_前方带两个换行, "异常");
 		}
 
 
+		/// <summary>
+		/// 关掉系统的 FIPS 算法策略（注册表 Lsa\FipsAlgorithmPolicy 的 Enabled 置 0），提示后结束程序
+		/// </summary>
 		// Token: 0x06000C42 RID: 3138 RVA: 0x00081FEC File Offset: 0x000801EC
 		public static void xfyc修复异常_FIPS验证的加密算法_结束(this Exception ex, string 差异信息 = "")
 		{
-			return;
+			Registry.SetValue(@"HKEY_LOCAL_MACHINE\SYSTEM\CurrentControlSet\Control\Lsa\FipsAlgorithmPolicy", "Enabled", 0, RegistryValueKind.DWord);
+			ex.tc弹窗_带版本号(差异信息, "已关闭系统的 FIPS 验证的加密算法策略，请重新打开程序。");
+			Application.Exit();
 		}
 
+		/// <summary>
+		/// 标题为程序的版本号；内容为差异信息、异常消息、堆栈、建议操作和反馈提示
+		/// </summary>
 		// Token: 0x06000C43 RID: 3139 RVA: 0x00081FF0 File Offset: 0x000801F0
 		public static void tc弹窗_带版本号(this Exception ex, string 差异信息 = "", string 建议操作 = "")
 		{
-			return;
+			MessageBox.Show(差异信息 + ex.Message + "\r\n" + ex.StackTrace + "\r\n" + 建议操作 + fkts反馈提示_前方带两个换行, "版本 " + Application.ProductVersion);
 		}
 
 		// Token: 0x06000C44 RID: 3140 RVA: 0x00081FF4 File Offset: 0x000801F4
 		public static void tc弹窗_带版本号_不带堆栈(this Exception ex, string 异常操作建议)
 		{
-			return;
+			MessageBox.Show(ex.Message + "\r\n" + 异常操作建议 + fkts反馈提示_前方带两个换行, "版本 " + Application.ProductVersion);
 		}
 
 		// Token: 0x06000C45 RID: 3141 RVA: 0x00081FF8 File Offset: 0x000801F8
 		public static void tc1弹窗(this Exception ex, string 尾部标志)
 		{
-			return;
+			MessageBox.Show(ex.Message + "\r\n" + ex.StackTrace + 尾部标志 + fkts反馈提示_前方带两个换行, "异常");
 		}
 
+		/// <summary>
+		/// 同 tc1弹窗，反馈一行为反馈QQ（bc2报错.fkqq反馈QQ_直接设值）
+		/// </summary>
 		// Token: 0x06000C46 RID: 3142 RVA: 0x00081FFC File Offset: 0x000801FC
 		public static void tcqq弹窗QQ(this Exception ex, string 尾部标志)
 		{
-			return;
+			MessageBox.Show(ex.Message + "\r\n" + ex.StackTrace + 尾部标志 + "\r\n\r\n反馈QQ：" + bc2报错.fkqq反馈QQ_直接设值, "异常");
 		}
 
+		/// <summary>
+		/// 调试用：弹出异常的全部内容（类型、消息、内部异常、堆栈）和附加消息
+		/// </summary>
 		// Token: 0x06000C47 RID: 3143 RVA: 0x00082000 File Offset: 0x00080200
 		public static void tsfxctc调试非线程弹窗(Exception ex, string 附加消息 = "")
 		{
-			return;
+			MessageBox.Show(ex + "\r\n" + 附加消息 + fkts反馈提示_前方带两个换行, "调试：异常");
 		}
 
+		/// <summary>
+		/// 异常名=异常提示，写入 配置\异常提示.txt（申配置节，保留已有的项）
+		/// </summary>
 		// Token: 0x06000C48 RID: 3144 RVA: 0x00082004 File Offset: 0x00080204
 		public static void xpz写配置(string 异常名, string 异常提示)
 		{
-			return;
+			string 路径 = kjtpk图片框.查得读写配置文件的全路径("异常提示", "txt");
+			申配置节 节 = new 申配置节();
+			节.读配置文件(路径);
+			节.添加参数(异常名, 异常提示);
+			节.写入到配置文件(路径);
 		}
 
 		// Token: 0x06000C49 RID: 3145 RVA: 0x00082008 File Offset: 0x00080208
 		public static void zjqbtc置剪切板弹窗(this string 需置剪切板的文本, string 错误提示 = null)
 		{
-			// Like the debug variant above, it leaves the clipboard unchanged and shows nothing.
-			return;
+			// Like the debug variant above, but the pop-up only says the text was set.
+			try
+			{
+				Clipboard.SetText(需置剪切板的文本);
+				MessageBox.Show("已复制到剪切板：\r\n" + 需置剪切板的文本, "提示");
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(错误提示 ?? ex.Message, "置剪切板失败");
+			}
 		}
 
 
@@ -153,8 +207,8 @@ namespace mokuai
 		public static void cxyxz程序运行至(this object 异常提示)
 		{
 			// Arguments are evaluated before the call, so in usage 3 the named function still runs
-			// to completion before this method returns.
-			return;
+			// to completion before this method returns. 调试输出：程序运行至[调用者]异常提示
+			异常提示.tssc调试输出("程序运行至", new StackFrame(1).GetMethod().Name);
 		}
 
 		/// <summary>
@@ -165,7 +219,9 @@ namespace mokuai
 		public static void cxyxjtwz程序运行具体位置(object 异常提示)
 		{
 			// Not an extension method, so it must be called as bc1报错.cxyxjtwz程序运行具体位置(value).
-			return;
+			// 弹窗：调用者的类.方法、文件和行号，再加异常提示
+			StackFrame 位置 = new StackFrame(1, true);
+			("程序运行至 " + 位置.GetMethod().DeclaringType + "." + 位置.GetMethod().Name + " " + 位置.GetFileName() + ":" + 位置.GetFileLineNumber() + "\r\n").tstc调试弹窗(异常提示);
 		}
 	}
 }

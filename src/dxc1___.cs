@@ -1,32 +1,39 @@
 /*
- * Runs caller routines on background threads through small private holder classes. A caller fills
- * a holder's fields and hands its 运行 method to a thread as the thread body. That body calls the
- * routine, and can catch any exception and show a message box, or pass a follow-up delegate to
- * 处理两对象取值. Stopping uses Abort followed by Join, and delayed runs sleep before calling. The only
- * shared state is 线程池已启动 and 线程池列表, set once by the static constructor, and the public entry
- * points shown build no holder.
+ * Runs caller routines on background threads through small private holder classes. Each public
+ * starter fills a holder's fields and hands its 运行 method (or 停止, 执行结束程序) to a new thread as
+ * the thread body. That body calls the routine, and can catch any exception and show a message box,
+ * or pass a follow-up delegate to 处理两对象取值, which runs it on the UI thread. Stopping uses Abort
+ * followed by Join, and delayed runs sleep before calling. The shared state is 线程池已启动 and
+ * 线程池列表 (my thread pool) and the stop flag behind tzsfbax停止是否被按下.
  */
+// Suspend/Resume 已过时，这里照用
+#pragma warning disable 618
 namespace mokuai
 
 {
     using System;
     using System.Collections.Generic;
+    using System.Configuration;
+    using System.IO;
+    using System.Linq;
     using System.Runtime.CompilerServices;
+    using System.ServiceModel.Configuration;
     using System.Threading;
     using System.Windows.Forms;
 
     public static class dxc1多线程
     {
         /// <summary>
-        /// Pool-started flag. The static constructor sets it to false and no member shown changes
-        /// it afterwards.
+        /// Pool-started flag. qdwdxcc启动我的线程池_无参_限1 sets it, and jswdxcc结束我的线程池_线程
+        /// clears it, so only one such pool runs at a time.
         /// </summary>
         private static bool 线程池已启动;
         /// <summary>
-        /// Threads tracked for the pool. The static constructor creates it empty and no shown
-        /// member adds to it or reads it.
+        /// Threads of my thread pool. The starters add to it; jswdxcc结束我的线程池_线程 stops them and
+        /// empties it.
         /// </summary>
         private static List<Thread> 线程池列表;
+        private static bool 停止是否被按下;
 
         /// <summary>
         /// Marker called at the start of the holders' 运行 methods. Its body is empty, so the
@@ -55,42 +62,71 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void qdwc启动无参_关闭线程再运行(Thread 线程对象, wchsx无参函数型 函数名, ThreadPriority 优先级)
         {
+            // 线程还在运行就先停掉，再在新线程上运行
+            if (线程对象 != null && 线程对象.IsAlive)
+            {
+                线程对象.tz2停止_捕_线();
+            }
+            启动(new Thread(new ThreadStart(函数名)), 优先级, ApartmentState.MTA, null);
         }
 
         /// <summary>
-        /// Returns null for every input and starts no thread, so a caller that reads a member of
-        /// the result gets a NullReferenceException.
+        /// Starts the routine on a new background thread with the argument, and returns the thread.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Thread qdyc启动有参(this ychsx有参函数型_参数为object 函数名_参数为object类型, object 参数_实参)
         {
-            return null;
+            有参线程包装 包装 = new 有参线程包装 { 函数名_参数为object类型 = 函数名_参数为object类型 };
+            return 启动(new Thread(new ParameterizedThreadStart(包装.运行)), ThreadPriority.Normal, ApartmentState.MTA, 参数_实参);
         }
 
         /// <summary>
-        /// Returns null and builds no Action线程包装, so the routine never runs and neither do the
-        /// priority, apartment or message arguments.
+        /// Starts the routine on a new background thread through Action线程包装 with the given
+        /// priority and apartment, and returns the thread. With a message, an error in the routine
+        /// shows that message instead of ending the program.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Thread qdaction启动Action(this Action 无参函数型, ThreadPriority 线程优先级 = ThreadPriority.Normal, ApartmentState 模式 = ApartmentState.MTA, string 线程内出错提示 = null)
         {
-            return null;
+            Action线程包装 包装 = new Action线程包装 { 无参函数型 = 无参函数型, 线程内出错提示 = 线程内出错提示 };
+            return 启动(new Thread(new ParameterizedThreadStart(包装.运行)), 线程优先级, 模式, null);
         }
 
         /// <summary>
-        /// Returns null like the overload above and creates no 无参线程包装, so neither the routine nor
-        /// the callback runs from here.
+        /// Like the overload above, through 无参线程包装: once the routine ends, the callback runs on
+        /// the UI thread of the main form (程序.this程序).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Thread qd1启动_无参(this Action 无参函数型, Action 回调函数_线程安全 = null, ThreadPriority 线程优先级 = ThreadPriority.Normal, ApartmentState 模式 = ApartmentState.MTA, string 线程内出错提示 = null)
         {
-            return null;
+            无参线程包装 包装 = new 无参线程包装 { 无参函数型 = 无参函数型, 回调函数_线程安全 = 回调函数_线程安全, 线程内出错提示 = 线程内出错提示 };
+            return 启动(new Thread(new ParameterizedThreadStart(包装.运行)), 线程优先级, 模式, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static Thread qdaction启动Action_控件安全(this Action 无参函数型, ThreadPriority 线程优先级 = ThreadPriority.Normal, ApartmentState 模式 = ApartmentState.MTA)
         {
-            return null;
+            控件安全线程包装 包装 = new 控件安全线程包装 { 无参函数型 = 无参函数型 };
+            return 启动(new Thread(new ThreadStart(包装.运行)), 线程优先级, 模式, null);
+        }
+
+        /// <summary>
+        /// 设好优先级、模式，作为后台线程启动（有参数时交给有参的线程入口），返回该线程
+        /// </summary>
+        private static Thread 启动(Thread 线程, ThreadPriority 优先级, ApartmentState 模式, object 参数)
+        {
+            线程.IsBackground = true;
+            线程.Priority = 优先级;
+            线程.SetApartmentState(模式);
+            if (参数 == null)
+            {
+                线程.Start();
+            }
+            else
+            {
+                线程.Start(参数);
+            }
+            return 线程;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -102,29 +138,49 @@ namespace mokuai
         }
 
         /// <summary>
-        /// The getter always returns true and the setter discards the value, so a stop flag written
-        /// through this property is never read back.
+        /// Stop flag: a routine reads it to learn that stop was pressed. It starts false and keeps
+        /// what is written.
         /// </summary>
         public static bool tzsfbax停止是否被按下
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => true;
+            get => 停止是否被按下;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                停止是否被按下 = value;
             }
         }
 
+        /// <summary>
+        /// 每个整数参数一个线程，都记入我的线程池
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void qdwdxcc启动我的线程池_obj参(
           ychsx有参函数型_参数为object 有参函数型,
           int[] 整数型参数数组)
         {
+            foreach (int 参数 in 整数型参数数组)
+            {
+                线程池列表.Add(有参函数型.qdyc启动有参(参数));
+            }
         }
 
+        /// <summary>
+        /// 每个函数一个线程；同时只有一个这样的线程池，结束它（jswdxcc结束我的线程池_线程）之前再启动不做事
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void qdwdxcc启动我的线程池_无参_限1(Action[] 无参函数型数组)
         {
+            if (线程池已启动)
+            {
+                return;
+            }
+            线程池已启动 = true;
+            foreach (Action 无参函数型 in 无参函数型数组)
+            {
+                线程池列表.Add(无参函数型.qdaction启动Action());
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -132,24 +188,41 @@ namespace mokuai
         {
         }
 
+        /// <summary>
+        /// 停掉我的线程池里的线程并清空，再在新线程上运行结束后的程序
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void jswdxcc结束我的线程池_线程(wchsx无参函数型 结束完线程运行的程序 = null)
         {
+            foreach (Thread 线程 in 线程池列表)
+            {
+                线程.tz2停止_捕_线(null, true);
+            }
+            线程池列表.Clear();
+            线程池已启动 = false;
+            if (结束完线程运行的程序 != null)
+            {
+                结束线程池包装 包装 = new 结束线程池包装 { 结束完线程运行的程序 = 结束完线程运行的程序 };
+                启动(new Thread(new ThreadStart(包装.执行结束程序)), ThreadPriority.Normal, ApartmentState.MTA, null);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void zt暂停(this Thread 线程)
         {
+            线程.Suspend();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void jx继续(this Thread 线程)
         {
+            线程.Resume();
         }
 
         /// <summary>
-        /// The body is empty, so the thread passed in keeps running. The Abort-then-Join sequence
-        /// exists only in 停止线程包装.停止.
+        /// Stops the thread through 停止线程包装.停止 on a new thread, so the caller does not wait while
+        /// the thread is stuck in a web access; the follow-up then runs on that new thread, not on
+        /// the UI thread. Errors while stopping are caught.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void tz1停止_捕_网页访问会卡(
@@ -157,19 +230,38 @@ namespace mokuai
           Action 结束完执行_需要安 = null,
           bool 是否可能被暂停 = false)
         {
+            停止线程包装 包装 = new 停止线程包装 { 线程对象 = 线程对象, 结束完执行_需要安 = 结束完执行_需要安, 是否可能被暂停 = 是否可能被暂停 };
+            启动(new Thread(() => 停止_捕(包装)), ThreadPriority.Normal, ApartmentState.MTA, null);
         }
 
+        /// <summary>
+        /// Stops the thread through 停止线程包装.停止 on the calling thread, which waits until the thread
+        /// has ended; the follow-up then runs on the calling thread. Errors while stopping are caught.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void tz2停止_捕_线(
           this Thread 线程对象,
           Action 结束完执行_需要安 = null,
           bool 是否可能被暂停 = false)
         {
+            停止_捕(new 停止线程包装 { 线程对象 = 线程对象, 结束完执行_需要安 = 结束完执行_需要安, 是否可能被暂停 = 是否可能被暂停 });
+        }
+
+        private static void 停止_捕(停止线程包装 包装)
+        {
+            try
+            {
+                包装.停止();
+            }
+            catch (Exception)
+            {
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void qdxcc启动线程池(WaitCallback 函数名_参数为object类型, object 参数)
         {
+            ThreadPool.QueueUserWorkItem(函数名_参数为object类型, 参数);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -178,11 +270,14 @@ namespace mokuai
         }
 
         /// <summary>
-        /// The body is empty. The sleep-then-run behaviour lives in 延时运行包装.运行.
+        /// Runs the routine once after the delay, on a new thread through 延时运行包装.运行, so the
+        /// caller does not wait.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void yxyc运行一次_不阻塞主窗体(Action 无参函数, int 延时毫秒)
         {
+            延时运行包装 包装 = new 延时运行包装 { 无参函数 = 无参函数, 延时毫秒 = 延时毫秒 };
+            启动(new Thread(new ThreadStart(包装.运行)), ThreadPriority.Normal, ApartmentState.MTA, null);
         }
 
         /// <summary>
@@ -205,9 +300,9 @@ namespace mokuai
         }
 
         /// <summary>
-        /// Helper stubs. Each one ignores its arguments and returns a constant or nothing. For
-        /// example, 允许设置控件检查 always returns true, 取对象状态 returns the default ThreadState, and
-        /// 处理两对象取值 always returns null without invoking anything.
+        /// Helper stubs. Each one ignores its arguments and returns a constant or nothing, except
+        /// 处理两对象取值. For example, 允许设置控件检查 always returns true and 取对象状态 returns the
+        /// default ThreadState.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool 检查整数(int a) => true;
@@ -229,8 +324,11 @@ namespace mokuai
         internal static void 处理两对象(object a, object b) { }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void 设置对象模式(object a, ApartmentState b) { }
+        /// <summary>
+        /// 在目标控件的界面线程上运行委托（目标为 null 时用主窗体 程序.this程序），返回委托的返回值
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object 处理两对象取值(object a, object b) => null;
+        internal static object 处理两对象取值(object a, object b) => ((Control)a ?? 程序.this程序).Invoke((Delegate)b);
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void 处理对象3(object a) { }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -388,9 +486,8 @@ namespace mokuai
                 if (this.回调函数_线程安全 != null)
                 {
                     this.回调委托 = new Action(this.执行回调);
-                    // The follow-up is wrapped in an Action bound to 执行回调 and passed to 处理两对象取值.
-                    // Its body ignores both arguments and returns null, so 执行回调 is not called on
-                    // this path.
+                    // The follow-up is wrapped in an Action bound to 执行回调 and passed to 处理两对象取值,
+                    // which runs it on the main form's UI thread and waits for it.
                     dxc1多线程.处理两对象取值(null, this.回调委托);
                 }
                 dxc1多线程.安全允许代码调用控件_注释码();
@@ -443,9 +540,8 @@ namespace mokuai
                 // Nothing wraps this call, so an exception from the routine leaves 运行 before the
                 // restore delegate is built.
                 this.无参函数型();
-                // The restore step goes through 处理两对象取值, which returns null without invoking it.
-                // CheckForIllegalCrossThreadCalls therefore stays as it was unless 恢复检查 is called
-                // directly.
+                // The restore step goes through 处理两对象取值, which runs 恢复检查 on the main form's UI
+                // thread, so the cross-thread call check is on again once the routine has ended.
                 this.恢复委托 = new Action(this.恢复检查);
                 dxc1多线程.处理两对象取值(null, this.恢复委托);
                 dxc1多线程.非安全允许代码调用控件_注释码();
@@ -538,6 +634,11 @@ namespace mokuai
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void 停止()
             {
+                // 可能被暂停时先让它继续：暂停着的线程要继续后才收得到 Abort
+                if (this.是否可能被暂停 && (this.线程对象.ThreadState & ThreadState.Suspended) != 0)
+                {
+                    this.线程对象.Resume();
+                }
                 // Abort raises a ThreadAbortException inside the target thread. If the target is
                 // blocked in unmanaged code, such as a network call, the abort waits until that
                 // call returns. Aborting the calling thread itself ends this method right here.
@@ -611,23 +712,49 @@ namespace mokuai
     }
 
     /// <summary>
-    /// Its public check methods have empty bodies and its internal helpers return constants, so
-    /// calling them has no effect.
+    /// Two protection checks that end the program (Application.Exit) when they find tampering.
+    /// Its internal helpers return constants and are not used by the checks.
     /// </summary>
     public static class fpj1防破解
     {
+        /// <summary>
+        /// Ends the program when the system's hosts file (System32\drivers\etc\hosts) maps the
+        /// service's host name, the host of the endpoint address in the running program's config.
+        /// No hosts file, no mapping.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void jchost检测host()
         {
+            string 主机名 = ((ClientSection)ConfigurationManager.GetSection("system.serviceModel/client")).Endpoints[0].Address.Host;
+            string hosts文件 = Path.Combine(Environment.SystemDirectory, "drivers", "etc", "hosts");
+            if (!File.Exists(hosts文件))
+            {
+                return;
+            }
+            foreach (string 行 in File.ReadAllLines(hosts文件))
+            {
+                // 一行：IP 主机名…，# 之后是注释
+                string[] 项 = 行.Split('#')[0].Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                if (项.Skip(1).Contains(主机名, StringComparer.OrdinalIgnoreCase))
+                {
+                    Application.Exit();
+                    return;
+                }
+            }
         }
 
         /// <summary>
-        /// The default argument is text that a configuration file must contain. The body is empty,
-        /// so no file is read or compared.
+        /// The default argument is text that a configuration file must contain. Ends the program
+        /// when the running program's config file lacks it (or is missing).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void jcpzwj检测配置文件(string 必须包含文本 = "<endpoint address=\"http://www.service.example/WebService1.asmx\"")
         {
+            string 配置文件 = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            if (!File.Exists(配置文件) || !File.ReadAllText(配置文件).Contains(必须包含文本))
+            {
+                Application.Exit();
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

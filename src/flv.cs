@@ -1,8 +1,8 @@
 /*
  * Holds process-wide static bookkeeping for downloading segmented video: worker threads, download
- * instances, segment counters, a completion flag and the selected site entry. The index queries
- * always return 0, the pause query always returns true and the thread-ending methods do nothing,
- * so callers get these fixed answers whatever the lists hold.
+ * instances, segment counters, a completion flag and the selected site entry. A thread's index in
+ * xcsz线程数组 is also the index of its download instance in xzslsz下载实例数组, so ending a thread
+ * by index also closes that instance's file stream.
  */
 using System.Collections.Generic;
 using System.ServiceModel.Configuration;
@@ -42,7 +42,7 @@ namespace mokuai
         {
             get
             {
-                return 0;
+                return qxcsy取线程索引(Thread.CurrentThread);
             }
         }
 
@@ -59,13 +59,18 @@ namespace mokuai
         {
             get
             {
-                return true;
+                return xcsz线程数组.Exists(线程 => (线程.ThreadState & ThreadState.Suspended) != 0);
             }
 
         }
 
+        /// <summary>
+        /// 停掉第 i 个线程（暂停着的先继续），再释放同一索引下载实例的文件流
+        /// </summary>
         public static void jsxc结束线程_释放文件流(int i)
         {
+            xcsz线程数组[i].tz2停止_捕_线(null, true);
+            xzslsz下载实例数组[i].sfwjl释放文件流();
         }
 
         /// <summary>
@@ -74,6 +79,7 @@ namespace mokuai
         /// </summary>
         public static void jsxc结束线程_释放文件流(this Thread 线程)
         {
+            jsxc结束线程_释放文件流(qxcsy取线程索引(线程));
         }
 
         /// <summary>
@@ -81,11 +87,18 @@ namespace mokuai
         /// </summary>
         public static void jssyxc结束所有线程_非线程()
         {
+            for (int i = 0; i < xcsz线程数组.Count; i++)
+            {
+                jsxc结束线程_释放文件流(i);
+            }
         }
 
+       /// <summary>
+       /// 当前线程的索引，不在数组里为 -1
+       /// </summary>
        public static int qxcsy取线程索引()
         {
-            return 0;
+            return qxcsy取线程索引(Thread.CurrentThread);
 
         }
        /// <summary>
@@ -94,7 +107,7 @@ namespace mokuai
 
        public static int qxcsy取线程索引(Thread 线程)
         {
-            return 0;
+            return xcsz线程数组.IndexOf(线程);
 
         }
 

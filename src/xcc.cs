@@ -23,6 +23,7 @@ namespace mokuai
         #region 公有成员
         public static void tjrw添加任务(WaitCallback 函数_obj参, object 参数)//函数的对象.函数名 为参数 委托变量=this.函数名（自动建立委托）|| 委托变量=this.函数名或实例名.函数名
         {
+            ThreadPool.QueueUserWorkItem(函数_obj参, 参数);
         }
 
         #endregion
