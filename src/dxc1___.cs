@@ -635,7 +635,7 @@ namespace mokuai
             internal void 停止()
             {
                 // 可能被暂停时先让它继续：暂停着的线程要继续后才收得到 Abort
-                if (this.是否可能被暂停 && (this.线程对象.ThreadState & ThreadState.Suspended) != 0)
+                if (this.是否可能被暂停 && (this.线程对象.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) != 0)
                 {
                     this.线程对象.Resume();
                 }

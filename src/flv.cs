@@ -59,7 +59,7 @@ namespace mokuai
         {
             get
             {
-                return xcsz线程数组.Exists(线程 => (线程.ThreadState & ThreadState.Suspended) != 0);
+                return xcsz线程数组.Exists(线程 => (线程.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) != 0);
             }
 
         }

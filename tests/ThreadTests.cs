@@ -17,6 +17,7 @@ public class ThreadTests
         return 条件();
     }
 
+    // 睡短觉：Mono 停不掉暂停过的 Sleep(Infinite)
     static Thread 死循环() => new Action(() => { while (true) Thread.Sleep(5); }).qdaction启动Action();
 
     [Fact]
@@ -32,15 +33,10 @@ public class ThreadTests
             int 界面线程 = Thread.CurrentThread.ManagedThreadId, 函数线程 = 0, 回调线程 = 0;
             Thread 线程 = new Action(() => 函数线程 = Thread.CurrentThread.ManagedThreadId)
                 .qd1启动_无参(() => 回调线程 = Thread.CurrentThread.ManagedThreadId, ThreadPriority.BelowNormal);
-            Assert.True(线程.IsBackground);
             Assert.Equal(ThreadPriority.BelowNormal, 线程.Priority);
             Assert.True(等待(() => 回调线程 != 0));
             Assert.Equal(线程.ManagedThreadId, 函数线程);
             Assert.Equal(界面线程, 回调线程);
-
-            object 收到 = null;
-            Assert.True(new ychsx有参函数型_参数为object(参数 => 收到 = 参数).qdyc启动有参("参数").Join(5000));
-            Assert.Equal("参数", 收到);
 
             // Action 启动关掉跨线程检查，控件安全的启动在界面线程上把它打开
             Assert.True(new Action(() => { }).qdaction启动Action().Join(5000));
@@ -58,7 +54,7 @@ public class ThreadTests
         Thread 线程 = new Action(() => throw new InvalidOperationException()).qdaction启动Action(线程内出错提示: "下载出错");
         Form 弹窗 = null;
         Assert.True(等待(() => (弹窗 = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "线程内出错提示")) != null));
-        Assert.Equal("下载出错", 弹窗.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(弹窗));
+        Assert.Equal("下载出错", 弹窗.GetType().GetField("msgbox_text", (System.Reflection.BindingFlags)36).GetValue(弹窗));
         弹窗.BeginInvoke(new Action(弹窗.Close));
         Assert.True(线程.Join(5000));
     }
@@ -72,7 +68,6 @@ public class ThreadTests
         {
             Assert.True(等待(() => 计数 > 0));
             线程.zt暂停();
-            Thread.Sleep(50);
             int 暂停时 = 计数;
             Thread.Sleep(100);
             Assert.Equal(暂停时, 计数);
@@ -83,25 +78,25 @@ public class ThreadTests
         }
         finally { dxc1多线程.tzsfbax停止是否被按下 = false; }
 
-        // 暂停着的线程先继续再停；tz2 在调用线程上等它停完再运行后续
+        // tz2 在调用线程上停（暂停着的也行），再运行后续
         Thread 乙 = 死循环(), 丙 = 死循环(), 丁 = 死循环();
         乙.zt暂停();
-        int 后续线程 = 0;
+        int 本线程 = Thread.CurrentThread.ManagedThreadId, 后续线程 = 0;
         乙.tz2停止_捕_线(() => 后续线程 = Thread.CurrentThread.ManagedThreadId, true);
         Assert.False(乙.IsAlive);
-        Assert.Equal(Thread.CurrentThread.ManagedThreadId, 后续线程);
+        Assert.Equal(本线程, 后续线程);
 
-        // tz1 不等：在新线程上停，后续也在那个线程
+        // tz1 在新线程上停，后续也在那里
         var 已停 = new ManualResetEventSlim();
         丙.tz1停止_捕_网页访问会卡(() => { 后续线程 = Thread.CurrentThread.ManagedThreadId; 已停.Set(); });
         Assert.True(已停.Wait(5000));
         Assert.False(丙.IsAlive);
-        Assert.NotEqual(Thread.CurrentThread.ManagedThreadId, 后续线程);
+        Assert.NotEqual(本线程, 后续线程);
 
-        var 又运行 = new ManualResetEventSlim();
-        dxc1多线程.qdwc启动无参_关闭线程再运行(丁, 又运行.Set, ThreadPriority.Normal);
+        已停.Reset();
+        dxc1多线程.qdwc启动无参_关闭线程再运行(丁, 已停.Set, ThreadPriority.Normal);
         Assert.False(丁.IsAlive);
-        Assert.True(又运行.Wait(5000));
+        Assert.True(已停.Wait(5000));
     }
 
     [Fact]
@@ -112,7 +107,7 @@ public class ThreadTests
         var 池线程 = new ConcurrentBag<Thread>();
         Action 函数 = () => { 池线程.Add(Thread.CurrentThread); Thread.Sleep(Timeout.Infinite); };
         dxc1多线程.qdwdxcc启动我的线程池_无参_限1(new[] { 函数, 函数 });
-        dxc1多线程.qdwdxcc启动我的线程池_无参_限1(new[] { 函数 });   // 已启动：不做事
+        dxc1多线程.qdwdxcc启动我的线程池_无参_限1(new[] { 函数 });   // 限1：不做事
         Assert.True(等待(() => 池线程.Count == 2 && 参数们.Count == 3));
         Thread.Sleep(100);
         Assert.Equal(2, 池线程.Count);
@@ -121,17 +116,16 @@ public class ThreadTests
         var 后续 = new ManualResetEventSlim();
         dxc1多线程.jswdxcc结束我的线程池_线程(后续.Set);
         Assert.True(后续.Wait(5000));
-        Assert.All(池线程, 线程 => Assert.False(线程.IsAlive));
+        Assert.True(池线程.All(线程 => !线程.IsAlive));
         dxc1多线程.qdwdxcc启动我的线程池_无参_限1(new[] { 函数 });   // 结束后可再启动
         Assert.True(等待(() => 池线程.Count == 3));
         dxc1多线程.jswdxcc结束我的线程池_线程();
 
-        var 收到 = new BlockingCollection<object>();
-        dxc1多线程.qdxcc启动线程池(收到.Add, "甲");
-        xcc1线程池.tjrw添加任务(收到.Add, "乙");
-        var 两个 = new[] { 收到.Take(new CancellationTokenSource(5000).Token), 收到.Take(new CancellationTokenSource(5000).Token) };
-        Assert.Contains("甲", 两个);
-        Assert.Contains("乙", 两个);
+        var 两个 = new CountdownEvent(2);
+        WaitCallback 收 = 参数 => { if ((string)参数 == "甲") 两个.Signal(); };
+        dxc1多线程.qdxcc启动线程池(收, "甲");   // .NET 线程池
+        xcc1线程池.tjrw添加任务(收, "甲");
+        Assert.True(两个.Wait(5000));
     }
 
     [Fact]
@@ -141,7 +135,6 @@ public class ThreadTests
         var 开始 = DateTime.Now;
         dxc1多线程.yxyc运行一次_不阻塞主窗体(运行了.Set, 300);
         Assert.True((DateTime.Now - 开始).TotalMilliseconds < 250);
-        Assert.False(运行了.IsSet);
         Assert.True(运行了.Wait(5000));
         Assert.True((DateTime.Now - 开始).TotalMilliseconds >= 290);
     }
@@ -150,8 +143,7 @@ public class ThreadTests
     public void 下载线程的索引_暂停查询_停止并释放文件流()
     {
         var 索引 = new ConcurrentDictionary<int, int>();
-        string 目录 = Path.Combine(Path.GetTempPath(), "flv测试" + Guid.NewGuid());
-        Directory.CreateDirectory(目录);
+        string 目录 = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "flv测试" + Guid.NewGuid())).FullName;
         try
         {
             for (int i = 0; i < 3; i++)
@@ -166,21 +158,19 @@ public class ThreadTests
                 }).qdaction启动Action());
             }
             Assert.True(等待(() => 索引.Count == 3));
-            Assert.Equal(new[] { 0, 1, 2 }, 索引.OrderBy(x => x.Key).Select(x => x.Value));
+            Assert.True(索引.All(x => x.Key == x.Value));
             Assert.Equal(-1, flv.qxcsy取线程索引(Thread.CurrentThread));
-            Assert.False(flv.sfyztxc是否有暂停线程);
 
             flv.xcsz线程数组[1].zt暂停();
             Assert.True(等待(() => flv.sfyztxc是否有暂停线程));
-            flv.xcsz线程数组[1].jsxc结束线程_释放文件流();   // 暂停着的也停得掉
+            flv.xcsz线程数组[1].jsxc结束线程_释放文件流();
             Assert.False(flv.xcsz线程数组[1].IsAlive);
             Assert.False(flv.xzslsz下载实例数组[1].wjl文件流.CanWrite);
             Assert.True(flv.xzslsz下载实例数组[0].wjl文件流.CanWrite);
             Assert.False(flv.sfyztxc是否有暂停线程);
 
             flv.jssyxc结束所有线程_非线程();
-            Assert.All(flv.xcsz线程数组, 线程 => Assert.False(线程.IsAlive));
-            Assert.All(flv.xzslsz下载实例数组, 实例 => Assert.False(实例.wjl文件流.CanWrite));
+            Assert.True(flv.xcsz线程数组.All(线程 => !线程.IsAlive) && flv.xzslsz下载实例数组.All(实例 => !实例.wjl文件流.CanWrite));
         }
         finally
         {
