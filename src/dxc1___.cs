@@ -1,10 +1,11 @@
 /*
  * Runs caller routines on background threads through small private holder classes. Each public
  * starter fills a holder's fields and hands its 运行 method (or 停止, 执行结束程序) to a new thread as
- * the thread body. That body calls the routine, and can catch any exception and show a message box,
- * or pass a follow-up delegate to 处理两对象取值, which runs it on the UI thread. Stopping uses Abort
- * followed by Join, and delayed runs sleep before calling. The shared state is 线程池已启动 and
- * 线程池列表 (my thread pool) and the stop flag behind tzsfbax停止是否被按下.
+ * the thread body; only tz2停止_捕_线 runs 停止 on the calling thread. That body calls the routine,
+ * and can catch any exception and show a message box, or pass a follow-up delegate to 处理两对象取值,
+ * which runs it on the UI thread. Stopping uses Abort followed by Join, and delayed runs sleep
+ * before calling. The shared state is 线程池已启动 and 线程池列表 (my thread pool) and the stop flag
+ * behind tzsfbax停止是否被按下. fpj1防破解 at the end holds two checks that end the program.
  */
 // Suspend/Resume 已过时，这里照用
 #pragma warning disable 618
