@@ -6,8 +6,7 @@
  */
 using System.IO;
 using System.Text;
-using System.Text.RegularExpressions;
-using System.Web;
+using System.Net;
 using Microsoft.JScript;
 using Microsoft.JScript.Vsa;
 
@@ -92,7 +91,7 @@ namespace mokuai
 		public static string urlUTF8(string 欲编码字符串)
 		{
 			// 百分号后写大写十六进制；"abc" 原样返回，与 urlGBK 相同
-			return Regex.Replace(HttpUtility.UrlEncode(欲编码字符串, Encoding.UTF8), "%[0-9a-f]{2}", 码 => 码.Value.ToUpper());
+			return WebUtility.UrlEncode(欲编码字符串);
 		}
 
 		/// <summary>
@@ -103,14 +102,15 @@ namespace mokuai
         // Token: 0x06000814 RID: 2068 RVA: 0x000567A4 File Offset: 0x000549A4
         public static string urlGBK(string 欲编码字符串)
         {
-            return Regex.Replace(HttpUtility.UrlEncode(欲编码字符串, Encoding.GetEncoding("GBK")), "%[0-9a-f]{2}", 码 => 码.Value.ToUpper());
+            byte[] 字节 = Encoding.GetEncoding("GBK").GetBytes(欲编码字符串);
+            return Encoding.ASCII.GetString(WebUtility.UrlEncodeToBytes(字节, 0, 字节.Length));
         }
 
         // Token: 0x06000815 RID: 2069 RVA: 0x000567C8 File Offset: 0x000549C8
         public static string jm解码urlUTF8(string 欲解码字符串)
         {
             // 不合法的百分号转义原样保留
-            return HttpUtility.UrlDecode(欲解码字符串, Encoding.UTF8);
+            return WebUtility.UrlDecode(欲解码字符串);
         }
 
 		/// <summary>
@@ -121,7 +121,8 @@ namespace mokuai
         // Token: 0x06000816 RID: 2070 RVA: 0x000567EC File Offset: 0x000549EC
         public static string jm解码urlGBK(string 欲解码字符串)
         {
-            return HttpUtility.UrlDecode(欲解码字符串, Encoding.GetEncoding("GBK"));
+            byte[] 字节 = Encoding.GetEncoding("GBK").GetBytes(欲解码字符串);
+            return Encoding.GetEncoding("GBK").GetString(WebUtility.UrlDecodeToBytes(字节, 0, 字节.Length));
         }
 
 		// Token: 0x06000817 RID: 2071 RVA: 0x00056810 File Offset: 0x00054A10
