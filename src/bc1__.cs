@@ -24,8 +24,8 @@ namespace mokuai
 		public static string fkts反馈提示_前方带两个换行;
 
 		/// <summary>
-		/// Text the program shows where an update check fails. It is null until the program sets it,
-		/// and no method here consults it.
+		/// Text the program shows where an update check fails: the update notice shows it when it is
+		/// given no text. It is null until the program sets it.
 		/// </summary>
 		public static string ycts异常提示_检测更新失败;
 
@@ -36,8 +36,8 @@ namespace mokuai
 		// Token: 0x06000C34 RID: 3124 RVA: 0x00081F40 File Offset: 0x00080140
 		public static void gxts更新提示_链接窗口(string 提示内容)
 		{
-			// 链接到购买链接（代理配置），标题为版本号；关闭后程序照常运行
-			kj1控件.ljtsk2链接提示框(提示内容, dl1代理.gmlj购买链接, "", false);
+			// 链接到购买链接（代理配置），标题为版本号；没有提示内容即检测更新失败；关闭后程序照常运行
+			kj1控件.ljtsk2链接提示框(string.IsNullOrEmpty(提示内容) ? ycts异常提示_检测更新失败 : 提示内容, dl1代理.gmlj购买链接, "", false);
 		}
 
 		/// <summary>

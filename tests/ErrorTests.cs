@@ -117,6 +117,23 @@ public class ErrorTests
                 new object[] { dl1代理.QQ号, dl1代理.gmlj购买链接, dl1代理.bt标题_追加, dl1代理.sfgq是否过期_文本, dl1代理.sfxyszbt是否需要设置标题, dl1代理.sfxyszqqh是否需要设置qq号 });
             dl1代理.dqdlpz读取代理配置_读完百度空间数据(true);
             Assert.Equal("测试程序 代理版", 主窗体.Text);
+
+            // 更新提示：没有提示内容时显示检测更新失败的提示，链接是购买链接
+            bc1报错.ycts异常提示_检测更新失败 = "检测更新失败";
+            string 窗口内容 = null;
+            var 定时器 = new Timer { Interval = 50 };
+            定时器.Tick += (s, e) =>
+            {
+                Form 窗口 = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != 主窗体);
+                if (窗口 == null) return;
+                定时器.Stop();
+                窗口内容 = string.Join("|", 窗口.blsykj遍历所有控件().Select(c => c.Text));
+                窗口.Close();
+            };
+            定时器.Start();
+            bc1报错.gxts更新提示_链接窗口("");
+            定时器.Dispose();
+            Assert.Equal("|检测更新失败|http://shop.example/买?id=1||", 窗口内容);
             File.WriteAllLines(代理配置, new[] { "是否需要设置标题=False" });
             主窗体.Text = "原来";
             dl1代理.dqdlpz读取代理配置_读完百度空间数据(true);
@@ -128,6 +145,7 @@ public class ErrorTests
             File.Delete(代理配置);
             程序.this程序 = 旧主窗体;
             主窗体.Dispose();
+            bc1报错.ycts异常提示_检测更新失败 = null;
             dl1代理.QQ号 = dl1代理.gmlj购买链接 = dl1代理.bt标题_追加 = dl1代理.sfgq是否过期_文本 = null;
             dl1代理.sfxyszbt是否需要设置标题 = dl1代理.sfxyszqqh是否需要设置qq号 = true;
             dl1代理.dqbt读取标题();
