@@ -20,7 +20,7 @@ namespace mokuai.Tests
     // 临时文件夹里的 ini.sqlite，须在 sjksql1数据库 首次使用前设好
     public static class 临时库
     {
-        public static readonly string 目录 = Path.Combine(Path.GetTempPath(), "mokuai_i5_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        public static readonly string 目录 = Path.Combine(Path.GetTempPath(), "mokuai_ini_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
 
         static 临时库()
         {
