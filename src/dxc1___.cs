@@ -719,15 +719,15 @@ namespace mokuai
     public static class fpj1防破解
     {
         /// <summary>
-        /// Ends the program when the system's hosts file (System32\drivers\etc\hosts) maps the
-        /// service's host name, the host of the endpoint address in the running program's config.
-        /// No hosts file, no mapping.
+        /// Ends the program when the system's hosts file (System32\drivers\etc\hosts, /etc/hosts
+        /// under Mono on Linux) maps the service's host name, the host of the endpoint address in the
+        /// running program's config. No hosts file, no mapping.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void jchost检测host()
         {
             string 主机名 = ((ClientSection)ConfigurationManager.GetSection("system.serviceModel/client")).Endpoints[0].Address.Host;
-            string hosts文件 = Path.Combine(Environment.SystemDirectory, "drivers", "etc", "hosts");
+            string hosts文件 = Environment.OSVersion.Platform == PlatformID.Unix ? "/etc/hosts" : Path.Combine(Environment.SystemDirectory, "drivers", "etc", "hosts");
             if (!File.Exists(hosts文件))
             {
                 return;
