@@ -291,16 +291,8 @@ namespace mokuai
             }
             string 原剪贴板内容 = xjtb写剪贴板(待发送文本);
             SendKeys.SendWait("^v");
-            if (键代码 > 0)
-            {
-                // 功能键值: 1 Alt, 2 Ctrl, 4 Shift, 可相加
-                string 前缀 = "";
-                if ((功能键值 & 1) != 0) 前缀 += "%";
-                if ((功能键值 & 2) != 0) 前缀 += "^";
-                if ((功能键值 & 4) != 0) 前缀 += "+";
-                Keys 键 = (Keys)键代码;
-                SendKeys.SendWait(前缀 + "{" + (键 == Keys.Enter ? "ENTER" : 键.ToString().ToLower()) + "}");
-            }
+            // 再按键代码，功能键值: 1 Alt, 2 Ctrl, 4 Shift, 可相加
+            kjfwbk富文本框.粘贴到焦点(null, 键代码, 功能键值);
             if (是否还原原剪贴板内容)
             {
                 // 等目标窗口粘贴完再还原

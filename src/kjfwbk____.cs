@@ -235,7 +235,7 @@ namespace mokuai
 
 		#region 剪贴板写入放在STA线程内执行
 
-		private static void 粘贴到焦点(object 内容, short 待弹起的键代码, short 功能键代码_1alt_2ctrl_4shift, bool 粘贴后等待 = false)
+		internal static void 粘贴到焦点(object 内容, short 待弹起的键代码, short 功能键代码_1alt_2ctrl_4shift, bool 粘贴后等待 = false)
 		{
 			// With null content only the key press is sent.
 			if (内容 != null)
@@ -251,15 +251,16 @@ namespace mokuai
 			if (待弹起的键代码 > 0)
 			{
 				// Flags combine: for example, key code 13 (Keys.Enter) with flags 2 produces
-				// "^{ENTER}", and Keys.Tab with flags 5 produces "%+{tab}"; a key code of 0 sends
-				// nothing.
+				// "^{ENTER}", Keys.Tab with flags 5 produces "%+{tab}", and a letter goes without
+				// braces (Keys.C with flags 2 gives "^c", which Mono's SendKeys needs); a key code of
+				// 0 sends nothing.
 				string 前缀 = "";
 				if ((功能键代码_1alt_2ctrl_4shift & 1) != 0) 前缀 += "%";
 				if ((功能键代码_1alt_2ctrl_4shift & 2) != 0) 前缀 += "^";
 				if ((功能键代码_1alt_2ctrl_4shift & 4) != 0) 前缀 += "+";
 				Keys 键 = (Keys)待弹起的键代码;
 				string 键名 = 键 == Keys.Enter ? "ENTER" : 键.ToString().ToLower();
-				SendKeys.SendWait(前缀 + "{" + 键名 + "}");
+				SendKeys.SendWait(前缀 + (键名.Length == 1 ? 键名 : "{" + 键名 + "}"));
 			}
 		}
 
