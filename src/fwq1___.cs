@@ -28,7 +28,10 @@ namespace mokuai
         /// closes it.
         /// </summary>
         private static WebService1SoapClient fwkhd服务客户端;
-        private static string zfc字符串;
+        /// <summary>
+        /// qsj取数据 取到的 bm表名 表的数据（DataTable 的 XML，含架构）
+        /// </summary>
+        public static string zfc字符串;
         // csh初始化 给的数据库名、用户名，随之后每次调用发给服务
         private static string sjkm数据库名;
         private static string yhm用户名;
@@ -83,7 +86,7 @@ namespace mokuai
             return fwkhd服务客户端.qdlsh(sjkm数据库名, yhm用户名, 表名, 筛选列标题, 筛选文本, 被取列标题_数组);
         }
         /// <summary>
-        /// 取 bm表名 表的数据（DataTable 的 XML，含架构）到 zfc字符串
+        /// 取 bm表名 表的数据（DataTable 的 XML，含架构），放到公开的 zfc字符串 供调用者读
         /// </summary>
         public static void qsj取数据()
         {

@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.SQLite;
 using mokuai;
+using static mokuai.yy颜色;
 
 namespace mokuai
 {
@@ -270,11 +271,6 @@ namespace mokuai
 
 
         #region 测试
-        /// <summary>
-        /// 只读读取缓存："1" 为只读，默认关
-        /// </summary>
-        public static string Jz只读读取缓存 { get; set; }
-
         /// <summary>
         /// (长连接) 是否开启长链接
         /// </summary>

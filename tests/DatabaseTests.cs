@@ -89,6 +89,31 @@ namespace mokuai.Tests
             finally { sfkqclj是否开启长链接 = true; }
         }
 
+        // 只读在首次使用前设好才生效，静态构造要在新的应用程序域里重跑
+        [Fact]
+        public void 只读_首次使用前设好时写入失败且库不变()
+        {
+            临时库.建表("t_ro");
+            byte[] 原库 = File.ReadAllBytes(临时库.目录 + "ini.sqlite");
+            AppDomain 域 = AppDomain.CreateDomain("只读", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                域.SetData("目录", 临时库.目录);
+                域.DoCallBack(只读写入);
+                Assert.Equal(SQLiteErrorCode.ReadOnly, 域.GetData("错误"));
+            }
+            finally { AppDomain.Unload(域); }
+            Assert.Equal(原库, File.ReadAllBytes(临时库.目录 + "ini.sqlite"));
+        }
+
+        static void 只读写入()
+        {
+            yy颜色.Jz只读读取缓存 = "1";
+            示例示例.ywj.ph配置库文件 = (string)AppDomain.CurrentDomain.GetData("目录");
+            try { tjsj添加数据_返回主键("t_ro", new[] { "mc" }, new[] { "a" }); }
+            catch (SQLiteException 异常) { AppDomain.CurrentDomain.SetData("错误", 异常.ResultCode); }
+        }
+
         [Fact]
         public void 子孙id_三级()
         {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
-using System.Reflection;
 using System.ServiceModel;
 using mokuai;
 using Xunit;
@@ -38,13 +37,15 @@ public class ServiceTests
             // 服务报错（没有的列）到调用者这里成异常，之后的调用照常
             Assert.ThrowsAny<FaultException>(() => fwq1服务器.tjsj添加数据_返回id("客户", new[] { "电话" }, new[] { "1" }));
 
+            fwq1服务器.tjsj添加数据_返回id("客户", new[] { "姓名", "城市" }, new[] { "赵六", "深圳" });
             fwq1服务器.bm表名 = "客户";
             fwq1服务器.qsj取数据();
             var 表 = new DataTable();
-            表.ReadXml(new StringReader((string)typeof(fwq1服务器).GetField("zfc字符串", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)));
-            Assert.Equal(2, 表.Rows.Count);
+            表.ReadXml(new StringReader(fwq1服务器.zfc字符串));
+            Assert.Equal(3, 表.Rows.Count);
             Assert.Equal(new object[] { (long)甲, "张三", "北京" }, 表.Rows[0].ItemArray);
             Assert.Equal("广州", 表.Rows[1]["城市"]);
+            Assert.Equal("赵六", 表.Rows[2]["姓名"]);
         }
         finally
         {
