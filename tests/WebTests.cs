@@ -88,6 +88,22 @@ public class WebTests
     }
 
     [Fact]
+    public void https地址先做TLS握手()
+    {
+        var 监听 = new TcpListener(IPAddress.Loopback, 0);
+        监听.Start();
+        byte[] 首字节 = new byte[6];
+        var 服务 = new Thread(() => { using (var 客户 = 监听.AcceptTcpClient()) 客户.GetStream().Read(首字节, 0, 6); });
+        服务.Start();
+        // 握手没完成，取不到网页
+        Assert.Null(wy32网页.fw访问("https://127.0.0.1:" + ((IPEndPoint)监听.LocalEndpoint).Port + "/", 1));
+        服务.Join();
+        监听.Stop();
+        // 0x16 为 TLS 握手记录，其中第一条 0x01 为 ClientHello
+        Assert.Equal(new byte[] { 0x16, 0x01 }, new[] { 首字节[0], 首字节[5] });
+    }
+
+    [Fact]
     public void 无人监听返回null()
     {
         string 网址;

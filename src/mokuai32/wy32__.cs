@@ -4,8 +4,8 @@
  * take a URL and an encoding choice. The WinINet call order is InternetOpen, InternetConnect,
  * HttpOpenRequest, optionally HttpAddRequestHeaders, then HttpSendRequest, then InternetReadFile
  * until no bytes arrive, and finally InternetCloseHandle on every handle. An instance holds a
- * header dictionary alongside AddHeader and sends it with each request of qwy取网页; the static
- * entry points fetch through a new instance. The text is decoded as GBK or UTF-8, and a failed call
+ * header dictionary alongside AddHeader and sends it with each request of qwy取网页, which adds
+ * INTERNET_FLAG_SECURE for an https address; the static entry points fetch through a new instance. The text is decoded as GBK or UTF-8, and a failed call
  * gives null.
  */
 using System;
@@ -47,6 +47,7 @@ namespace mokuai32
         public const UInt32 INTERNET_FLAG_KEEP_CONNECTION = 0x00400000; // use keep-alive semantics
         public const UInt32 INTERNET_FLAG_NO_CACHE_WRITE = 0x04000000; // don't write this item to the cache
         public const UInt32 INTERNET_FLAG_RELOAD = 0x80000000; // retrieve the original item
+        public const UInt32 INTERNET_FLAG_SECURE = 0x00800000; // use SSL/TLS, for https addresses
 
         /// <summary>
         /// Modifiers for HttpAddRequestHeaders: ADD_IF_NEW adds only when the header is absent, ADD
@@ -171,7 +172,7 @@ public static extern IntPtr HttpOpenRequest(
             Uri 地址 = new Uri(网址);
             IntPtr 会话 = InternetOpen("Mozilla/5.0", INTERNET_OPEN_TYPE_PRECONFIG, null, null, 0);
             IntPtr 连接 = InternetConnect(会话, 地址.Host, (UInt32)地址.Port, null, null, INTERNET_SERVICE_HTTP, 0, 0);
-            IntPtr 请求 = HttpOpenRequest(连接, "GET", 地址.PathAndQuery, HTTP_VERSION, null, null, INTERNET_FLAG_RELOAD | INTERNET_FLAG_NO_CACHE_WRITE | INTERNET_FLAG_KEEP_CONNECTION, 0);
+            IntPtr 请求 = HttpOpenRequest(连接, "GET", 地址.PathAndQuery, HTTP_VERSION, null, null, INTERNET_FLAG_RELOAD | INTERNET_FLAG_NO_CACHE_WRITE | INTERNET_FLAG_KEEP_CONNECTION | (地址.Scheme == Uri.UriSchemeHttps ? INTERNET_FLAG_SECURE : 0), 0);
             foreach (KeyValuePair<string, string> 头 in m_headers)
             {
                 HttpAddRequestHeaders(请求, 头.Key + ": " + 头.Value + "\r\n", UInt32.MaxValue, HTTP_ADDREQ_FLAG_ADD | HTTP_ADDREQ_FLAG_REPLACE);
