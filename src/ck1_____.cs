@@ -15,6 +15,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -195,8 +196,8 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void fswb发送文本(string text)
         {
-            // 用SendKeys模拟按键，打到当前焦点上
-            SendKeys.SendWait(text);
+            // 用SendKeys模拟按键，打到当前焦点上；+ ^ % ~ ( ) { } [ ] 在 SendKeys 里是代码，各用大括号括起来才按原字打出
+            SendKeys.SendWait(Regex.Replace(text, @"[+^%~(){}\[\]]", "{$0}"));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -290,7 +291,8 @@ namespace mokuai
                 待发送文本 += " ";
             }
             string 原剪贴板内容 = xjtb写剪贴板(待发送文本);
-            SendKeys.SendWait("^v");
+            // 空文本没写进剪贴板，不粘贴
+            if (待发送文本.Length > 0) SendKeys.SendWait("^v");
             // 再按键代码，功能键值: 1 Alt, 2 Ctrl, 4 Shift, 可相加
             kjfwbk富文本框.粘贴到焦点(null, 键代码, 功能键值);
             if (是否还原原剪贴板内容)

@@ -23,7 +23,7 @@ public class SystemTests
     [DllImport("libX11.so.6")] static extern int XSetInputFocus(IntPtr 显示, IntPtr 窗口, int 回退, IntPtr 时间);
 
     // Xvfb 没有窗口管理器，Mono 的 SendKeys 发往 X 输入焦点所在的窗体：像 Windows 把窗体提到前台那样给它焦点
-    static void X焦点(Form 窗体)
+    internal static void X焦点(Form 窗体)
     {
         Assembly 程序集 = typeof(Form).Assembly;
         const BindingFlags 全部 = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;

@@ -62,5 +62,21 @@ namespace mokuai.Tests
             // 已关句柄取不到进程，关闭时不结束任何进程，也不崩溃
             Assert.Null(Record.Exception(() => ck1窗口_外部.gb关闭(句柄)));
         }
+
+        [Fact]
+        public void 发送空文本到焦点_不粘贴旧剪贴板()
+        {
+            using (Form 窗体 = new Form())
+            {
+                var 框 = new TextBox { Parent = 窗体 };
+                窗体.Show();
+                SystemTests.X焦点(窗体);
+                框.Focus();
+                Clipboard.SetText("旧的");
+                ck1窗口_外部.fswbdjd发送文本到焦点_utf8_全角_奇数加空格("", 0, 0);
+                Application.DoEvents();
+                Assert.Equal("", 框.Text);
+            }
+        }
     }
 }

@@ -6,9 +6,10 @@
  * Mono hands strings over as UTF-8 char *, whatever the CharSet, so every string here is UTF-8.
  * - Done for real: thread id, the program's path, processes (ended with SIGKILL), code pages through
  *   iconv, WinINet through libcurl, the network state and the CPU's hypervisor flag.
- * - Window, input-method and icon calls answer as Windows does when no other program's window
- *   exists, and getvolumn as when there is no sound device. ExitWindowsEx and SetLocalTime only
- *   answer failure: they never shut down, log off or change the clock.
+ * - Window and input-method calls answer "no window" for every handle, this program's own forms
+ *   included; no icon is extracted, and getvolumn answers as when there is no sound device.
+ *   ExitWindowsEx and SetLocalTime only answer failure: they never shut down, log off or change
+ *   the clock.
  */
 #define _GNU_SOURCE
 #include <stdint.h>
@@ -63,7 +64,8 @@ HANDLE OpenProcess(DWORD access, BOOL inherit, DWORD pid)
 BOOL TerminateProcess(pid_t *process, DWORD code) { return !process ? fail(6) : kill(*process, SIGKILL) ? fail(5) : 1; }
 BOOL CloseHandle(pid_t *process) { if (!process) return fail(6); free(process); return 1; }
 
-/* Code page 65001 is UTF-8, 0 the ANSI code page of Chinese Windows (936, GBK); others go to iconv as CPnnn. */
+/* Code page 65001 is UTF-8, and so are 0 (CP_ACP) and 3 (CP_THREAD_ACP): Windows hands the text over in the ANSI code page,
+   Mono as UTF-8. Others go to iconv as CPnnn. */
 int MultiByteToWideChar(DWORD page, DWORD flags, const char *text, int length, uint16_t *wide, int widelength)
 {
 	char name[16], *in = (char *)text, *out, *buffer;
@@ -71,7 +73,7 @@ int MultiByteToWideChar(DWORD page, DWORD flags, const char *text, int length, u
 	iconv_t cd;
 	int n;
 	if (length < 0) length = strlen(text) + 1;
-	if (page == 65001) strcpy(name, "UTF-8"); else snprintf(name, sizeof name, "CP%u", page ? page : 936);
+	if (page == 65001 || page == 0 || page == 3) strcpy(name, "UTF-8"); else snprintf(name, sizeof name, "CP%u", page);
 	if ((cd = iconv_open("UTF-16LE", name)) == (iconv_t)-1) return fail(87);
 	inleft = length; outleft = length * 2; out = buffer = malloc(outleft + 1);
 	r = iconv(cd, &in, &inleft, &out, &outleft);
@@ -222,7 +224,7 @@ BOOL isxuniji(void)
 #endif
 }
 
-/* user32: no other program's window exists, so no window is found and every handle is unknown */
+/* user32: no window is found and every handle, this program's own forms included, is unknown */
 BOOL ReleaseCapture(void) { return 1; } /* no capture to release succeeds, as on Windows */
 intptr_t SendMessage(HWND w, DWORD message, uintptr_t wparam, intptr_t lparam) { return no_window(); }
 intptr_t SendMessageA(HWND w, DWORD message, uintptr_t wparam, intptr_t lparam) { return no_window(); }
