@@ -16,7 +16,8 @@ namespace mokuai {
 
         public static void bzh标准化(Form this窗口, ContextMenuStrip 快捷菜单控件=default(ContextMenuStrip), Control 要获取焦点的控件=default(Control))
         { 
-            // The icon lives until the FormClosed handler disposes of it.
+            // The icon lives until the form truly closes: a close that is not the user's removes
+            // it in FormClosing, and FormClosed removes it too.
             NotifyIcon 托盘图标控件 = new NotifyIcon();
             ztptb置托盘图标(this窗口, 托盘图标控件, 快捷菜单控件);
 
@@ -36,8 +37,8 @@ namespace mokuai {
             };
 
             this窗口.FormClosing +=(object sender, FormClosingEventArgs e) =>{
-                // Only closes made by the user are cancelled, so other close reasons still close
-                // the form and reach FormClosed.
+                // Only closes made by the user are cancelled; any other reason closes the form, so
+                // the icon goes here, as Mono's Application.Exit raises no FormClosed.
                 if (e.CloseReason ==CloseReason.UserClosing)
                 {
                     e.Cancel =true;
@@ -45,6 +46,11 @@ namespace mokuai {
                     // Minimized.
                     gbqckzt关闭前窗口状态_段 =this窗口.WindowState;
                     this窗口.ycck隐藏窗口_托盘显隐();
+                }
+                else
+                {
+                    托盘图标控件.Visible =false;
+                    托盘图标控件.Dispose();
                 }
             };
 

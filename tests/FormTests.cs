@@ -115,6 +115,23 @@ public class FormTests
     }
 
     [Fact]
+    public void 托盘_程序退出时去掉图标()
+    {
+        Form 窗体 = new Form { Icon = SystemIcons.Application };
+        kjtp1托盘.bzh标准化(窗体);
+        窗体.Show();
+        // 图标是 bzh标准化 的局部变量，从窗体 FormClosing 事件的闭包里取（Mono 的事件键）
+        object 键 = typeof(Form).GetField("FormClosingEvent", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        object 闭包 = ((System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(窗体))[键].Target;
+        var 图标 = (NotifyIcon)闭包.GetType().GetField("托盘图标控件").GetValue(闭包);
+        Assert.True(图标.Visible);
+        Application.Exit();
+        Application.DoEvents();   // 收掉 Application.Exit 留下的退出消息
+        Assert.True(窗体.IsDisposed);
+        Assert.False(图标.Visible);
+    }
+
+    [Fact]
     public void 时钟_倒计时到零运行结束函数_只运行一次()
     {
         Label 标签 = new Label();

@@ -90,18 +90,28 @@ public class SystemTests
     }
 
     [Fact]
-    public void 桌面提示到时隐藏()
+    public void 桌面提示到时隐藏_也取下给定窗体上的鼠标移动隐藏()
     {
-        "提示甲".zmtswz桌面提示文字(显示时长_秒: 1, 字号: 20f);
-        Form 提示 = 提示窗体("提示甲");
-        Assert.NotNull(提示);
-        Assert.True(提示.Visible && 提示.TopMost);
-        Assert.Equal(FormBorderStyle.None, 提示.FormBorderStyle);
-        Assert.False(提示.ShowInTaskbar);
-        Assert.Equal(20f, 提示.Font.Size);
-        等待(() => !提示.Visible);
-        Assert.False(提示.Visible);
-        提示.Dispose();
+        using (var 窗口 = new Form())
+        {
+            窗口.Show();
+            "提示甲".zmtswz桌面提示文字(显示时长_秒: 1, 窗口_移动隐藏提示: 窗口, 字号: 20f);
+            Form 提示 = 提示窗体("提示甲");
+            Assert.NotNull(提示);
+            Assert.True(提示.Visible && 提示.TopMost);
+            Assert.Equal(FormBorderStyle.None, 提示.FormBorderStyle);
+            Assert.False(提示.ShowInTaskbar);
+            Assert.Equal(20f, 提示.Font.Size);
+            等待(() => !提示.Visible);
+            Assert.False(提示.Visible);
+            // 下一个提示没给窗体：鼠标移过上一个的窗体不隐藏它
+            "提示丁".zmtswz桌面提示文字(显示时长_秒: 60);
+            Form 丁 = 提示窗体("提示丁");
+            typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(窗口, new object[] { new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0) });
+            Assert.True(丁.Visible);
+            丁.Dispose();
+        }
     }
 
     [Fact]

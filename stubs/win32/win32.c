@@ -1,15 +1,15 @@
 /*
  * Windows stand-in for Mono on Linux: libwin32.so, built by gcc from this file when src/mokuai.csproj
  * builds. The dllmaps in src/App.config (mokuai.dll.config) send the library's DllImports of
- * User32.dll, user32, kernel32.dll, shell32.dll, imm32.dll, wininet.dll and without.dll here; .NET on
+ * User32.dll, user32, kernel32.dll, advapi32.dll, shell32.dll, imm32.dll, wininet.dll and without.dll here; .NET on
  * Windows ignores them and calls Windows itself. Only the entry points src/ calls are exported.
  * Mono hands strings over as UTF-8 char *, whatever the CharSet, so every string here is UTF-8.
  * - Done for real: thread id, the program's path, processes (ended with SIGKILL), code pages through
  *   iconv, WinINet through libcurl, the network state and the CPU's hypervisor flag.
  * - Window and input-method calls answer "no window" for every handle, this program's own forms
  *   included; no icon is extracted, and getvolumn answers as when there is no sound device.
- *   ExitWindowsEx and SetLocalTime only answer failure: they never shut down, log off or change
- *   the clock.
+ *   The shutdown privilege is never held, and ExitWindowsEx and SetLocalTime only answer failure:
+ *   they never shut down, log off or change the clock.
  */
 #define _GNU_SOURCE
 #include <stdint.h>
@@ -85,6 +85,11 @@ int MultiByteToWideChar(DWORD page, DWORD flags, const char *text, int length, u
 	free(buffer);
 	return n;
 }
+
+/* advapi32: the token is the process handle itself; SeShutdownPrivilege (LUID 19) is not held, so enabling it assigns nothing */
+BOOL OpenProcessToken(HANDLE process, DWORD access, HANDLE *token) { *token = process; return 1; }
+BOOL LookupPrivilegeValue(const char *system, const char *name, int64_t *luid) { if (strcmp(name, "SeShutdownPrivilege")) return fail(1313); *luid = 19; return 1; } /* ERROR_NO_SUCH_PRIVILEGE */
+BOOL AdjustTokenPrivileges(HANDLE token, BOOL disable, const void *state, DWORD length, void *previous, DWORD *returned) { last_error = 1300; return 1; } /* ERROR_NOT_ALL_ASSIGNED */
 
 /* wininet: one struct serves the session, the connection (up: its session) and the request (up: its connection). */
 typedef struct inet {
