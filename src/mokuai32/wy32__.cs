@@ -5,8 +5,8 @@
  * HttpOpenRequest, optionally HttpAddRequestHeaders, then HttpSendRequest, then InternetReadFile
  * until no bytes arrive, and finally InternetCloseHandle on every handle. An instance holds a
  * header dictionary alongside AddHeader and sends it with each request of qwy取网页, which adds
- * INTERNET_FLAG_SECURE for an https address; the static entry points fetch through a new instance. The text is decoded as GBK or UTF-8, and a failed call
- * gives null.
+ * INTERNET_FLAG_SECURE for an https address; the static entry points fetch through a new
+ * instance. The text is decoded as GBK or UTF-8, and a failed call gives null.
  */
 using System;
 using System.Collections.Generic;
