@@ -267,7 +267,7 @@ namespace mokuai
         public static void fswbdjd发送文本到焦点_测试_追加模式(string 待发送文本)
         {
             // 文本先进剪贴板，再用 WM_PASTE 粘到焦点的插入点上
-            xjtb写剪贴板(待发送文本);
+            kjfwbk富文本框.线程写入剪贴板(待发送文本);
             API.ck窗口.SendMessage((IntPtr)zsrjd置输入焦点_返回焦点句柄_QQ无法置焦点(API.ck窗口.GetForegroundWindow()), API.ck窗口.WM_PASTE, 0, 0);
         }
 
@@ -290,34 +290,28 @@ namespace mokuai
             {
                 待发送文本 += " ";
             }
-            string 原剪贴板内容 = xjtb写剪贴板(待发送文本);
-            // 空文本没写进剪贴板，不粘贴
-            if (待发送文本.Length > 0) SendKeys.SendWait("^v");
-            // 再按键代码，功能键值: 1 Alt, 2 Ctrl, 4 Shift, 可相加
-            kjfwbk富文本框.粘贴到焦点(null, 键代码, 功能键值);
+            string 原剪贴板内容 = 是否还原原剪贴板内容 ? dqjtb读剪贴板() : null;
+            // 粘贴文本(空文本不粘贴)，再按键代码，功能键值: 1 Alt, 2 Ctrl, 4 Shift, 可相加
+            kjfwbk富文本框.粘贴到焦点(待发送文本.Length > 0 ? 待发送文本 : null, 键代码, 功能键值);
             if (是否还原原剪贴板内容)
             {
                 // 等目标窗口粘贴完再还原
                 Thread.Sleep(500);
-                xjtb写剪贴板(原剪贴板内容);
+                kjfwbk富文本框.线程写入剪贴板(原剪贴板内容);
             }
         }
 
         /// <summary>
-        /// 剪贴板要在STA线程里读写；返回写入前的文本，空文本不写入
+        /// 剪贴板要在STA线程里读
         /// </summary>
-        private static string xjtb写剪贴板(string 文本)
+        private static string dqjtb读剪贴板()
         {
-            string 原文本 = null;
-            Thread 线程 = new Thread(() =>
-            {
-                原文本 = Clipboard.GetText();
-                if (!string.IsNullOrEmpty(文本)) Clipboard.SetText(文本);
-            });
+            string 文本 = null;
+            Thread 线程 = new Thread(() => 文本 = Clipboard.GetText());
             线程.SetApartmentState(ApartmentState.STA);
             线程.Start();
             线程.Join();
-            return 原文本;
+            return 文本;
         }
 
         /// <summary>

@@ -223,7 +223,7 @@ namespace mokuai
 			return 图片列表.Count;
 		}
 
-		private static void 线程写入剪贴板(object 内容)
+		internal static void 线程写入剪贴板(object 内容)
 		{
 			// The clipboard needs a single-threaded apartment, and Join blocks the caller until
 			// the write has finished.
