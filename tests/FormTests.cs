@@ -11,12 +11,6 @@ using Xunit;
 
 public class FormTests
 {
-    internal static void 等待(Func<bool> 条件, int 毫秒 = 3000)
-    {
-        DateTime 截止 = DateTime.Now.AddMilliseconds(毫秒);
-        while (!条件() && DateTime.Now < 截止) { Application.DoEvents(); Thread.Sleep(5); }
-    }
-
     [Fact]
     public void 富文本框_关闭时保存改动_再打开时载入()
     {
@@ -141,10 +135,10 @@ public class FormTests
         int 次数 = 0;
         Action 一次 = () => 次数++;
         一次.yxyc运行一次(5);
-        等待(() => 结束 && 窗体结束 && 次数 > 0);
+        ThreadTests.等待(() => 结束 && 窗体结束 && 次数 > 0);
         Assert.True(开始 && 结束 && 窗体结束);
         Assert.Equal("0", 标签.Text);
-        等待(() => false, 100);
+        ThreadTests.等待(() => false, 100);
         Assert.Equal(1, 次数);
 
         // 同一个时钟第二次只启用，不重复加事件
@@ -153,7 +147,7 @@ public class FormTests
         EventHandler 事件 = (s, e) => { 触发++; 时钟.Enabled = false; };
         时钟.tjsjyc添加事件_一次_第二次不添加事件_只启用_aba_a会重复添加(事件, 5);
         时钟.tjsjyc添加事件_一次_第二次不添加事件_只启用_aba_a会重复添加(事件, 5);
-        等待(() => 触发 > 0);
+        ThreadTests.等待(() => 触发 > 0);
         Assert.Equal(1, 触发);
         Assert.False(new sz4时钟(事件, 5).szdx时钟对象.Enabled);
         Assert.True(new sz4时钟(new System.Windows.Forms.Timer(), 事件, 5).szdx时钟对象.Enabled);

@@ -14,12 +14,6 @@ using Xunit;
 // and the mokuai32 volume / VM / GUI-thread calls. Windows calls go to the stand-in.
 public class SystemTests
 {
-    static void 等待(Func<bool> 条件, int 毫秒 = 5000)
-    {
-        var 截止 = DateTime.Now.AddMilliseconds(毫秒);
-        while (!条件() && DateTime.Now < 截止) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-    }
-
     [DllImport("libX11.so.6")] static extern int XSetInputFocus(IntPtr 显示, IntPtr 窗口, int 回退, IntPtr 时间);
 
     // Xvfb 没有窗口管理器，Mono 的 SendKeys 发往 X 输入焦点所在的窗体：像 Windows 把窗体提到前台那样给它焦点
@@ -102,7 +96,7 @@ public class SystemTests
             Assert.Equal(FormBorderStyle.None, 提示.FormBorderStyle);
             Assert.False(提示.ShowInTaskbar);
             Assert.Equal(20f, 提示.Font.Size);
-            等待(() => !提示.Visible);
+            ThreadTests.等待(() => !提示.Visible);
             Assert.False(提示.Visible);
             // 下一个提示没给窗体：鼠标移过上一个的窗体不隐藏它
             "提示丁".zmtswz桌面提示文字(显示时长_秒: 60);

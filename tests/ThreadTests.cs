@@ -10,7 +10,7 @@ using Xunit;
 // Issue 7: dxc1多线程 starters, pause/resume/stop, my thread pool, delayed run; xcc1线程池; flv's indexes.
 public class ThreadTests
 {
-    static bool 等待(Func<bool> 条件, int 毫秒 = 5000)
+    internal static bool 等待(Func<bool> 条件, int 毫秒 = 5000)
     {
         var 截止 = DateTime.Now.AddMilliseconds(毫秒);
         while (!条件() && DateTime.Now < 截止) { Application.DoEvents(); Thread.Sleep(10); }
