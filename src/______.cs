@@ -60,10 +60,10 @@ namespace mokuai
             // Width - 1 and Height - 1 keep the outline inside the button, since DrawRectangle
             // covers one pixel more than the size; a 40x22 button gets a 0,0,39,21 rectangle.
             Rectangle 边框 = new Rectangle(0, 0, 按钮.Width - 1, 按钮.Height - 1);
-            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(115, 172, 255)), 边框);
+            using (Pen 笔 = new Pen(Color.FromArgb(115, 172, 255))) e.Graphics.DrawRectangle(笔, 边框);
             // Angle 0 runs the gradient left to right, from the lighter to the darker blue.
-            e.Graphics.FillRectangle(new LinearGradientBrush(边框, Color.FromArgb(235, 242, 253), Color.FromArgb(205, 228, 255), 0f), 边框);
-            e.Graphics.DrawLine(new Pen(Color.FromArgb(205, 228, 255)), 0, 0, 按钮.Width, 0);
+            using (LinearGradientBrush 刷 = new LinearGradientBrush(边框, Color.FromArgb(235, 242, 253), Color.FromArgb(205, 228, 255), 0f)) e.Graphics.FillRectangle(刷, 边框);
+            using (Pen 笔 = new Pen(Color.FromArgb(205, 228, 255))) e.Graphics.DrawLine(笔, 0, 0, 按钮.Width, 0);
         }
 
         public static ToolStrip gjltccd弹出菜单_工具栏 { get; private set; }

@@ -36,7 +36,7 @@ namespace mokuai
             工具栏.bzh标准化_单击高亮(快捷菜单);
             // Draws a one-pixel line along the bottom edge on every repaint, using Height - 1 so
             // it lands on the last visible row.
-            工具栏.Paint += (sender, e) => e.Graphics.DrawLine(new Pen(Color.FromArgb(158, 167, 177)), 0, 工具栏.Height - 1, 工具栏.Width, 工具栏.Height - 1);
+            工具栏.Paint += (sender, e) => { using (Pen 笔 = new Pen(Color.FromArgb(158, 167, 177))) e.Graphics.DrawLine(笔, 0, 工具栏.Height - 1, 工具栏.Width, 工具栏.Height - 1); };
             // A null argument falls back to the built-in resource image.
             图片_文件夹 = 图片_文件夹 == null ? Properties.Resources.文件夹16 : 图片_文件夹;
             图片_笔记本 = 图片_笔记本 == null ? Properties.Resources.笔记本16 : 图片_笔记本;
@@ -183,12 +183,12 @@ namespace mokuai
             按钮.Text = 文本;    //对应文本
             按钮.TextAlign = ContentAlignment.MiddleRight;
             按钮.ImageAlign = ContentAlignment.MiddleLeft;
-            // Click carries no mouse button, so the handler reads the live Control.MouseButtons
-            // state to act only for the left button.
+            // Click comes when the mouse button is already up; Windows raises it for the left button
+            // only, with no mouse data, and Mono for any button, with it.
             按钮.Click += (sender, e) =>
             {
                 //表示点击按钮是左键
-                if (MouseButtons.Left == Control.MouseButtons)
+                if (!(e is MouseEventArgs 鼠标) || 鼠标.Button == MouseButtons.Left)
                 {
                     工具栏.jhan激活按钮((int)工具栏.Items.IndexOf(按钮));  //设置选中
                     (按钮.GetCurrentParent() as ToolStrip).Select();  //设置选中(不加判定的话会影响到radiobox)
@@ -226,7 +226,7 @@ namespace mokuai
             按钮.Click += (sender, e) =>
             {
                 //表示点击按钮是左键
-                if (MouseButtons.Left == Control.MouseButtons)
+                if (!(e is MouseEventArgs 鼠标) || 鼠标.Button == MouseButtons.Left)
                 {
                     工具栏.jhan激活按钮((int)工具栏.Items.IndexOf(按钮));  //设置选中
                     (按钮.GetCurrentParent() as ToolStrip).Select();  //设置选中(不加判定的话会影响到radiobox)

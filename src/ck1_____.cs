@@ -180,7 +180,7 @@ namespace mokuai
             int dwFlags,
             string lpMultiByteStr,
             int cchMultiByte,
-            [MarshalAs(UnmanagedType.LPWStr)] string lpWideCharStr,
+            [MarshalAs(UnmanagedType.LPWStr)] StringBuilder lpWideCharStr,
             int cchWideChar);
 
         /// <summary>
@@ -603,7 +603,7 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void tdxxzs投递消息整数(IntPtr hwnd, int msg, uint wParam, long lParam)
         {
-            API.ck窗口.PostMessage(hwnd, msg, wParam, lParam);
+            API.ck窗口.PostMessage(hwnd, msg, wParam, new IntPtr(lParam));
         }
 
 
@@ -647,8 +647,8 @@ namespace mokuai
                 窗体.TopMost = true;
                 return;
             }
-            // HWND_TOP 在此为 -1，即 HWND_TOPMOST
-            API.ck窗口.SetWindowPos(句柄, API.ck窗口.HWND_TOP, 0, 0, 0, 0, API.ck窗口.SWP_NOMOVE | API.ck窗口.SWP_NOSIZE);
+            // -1 为 HWND_TOPMOST，置顶
+            API.ck窗口.SetWindowPos(句柄, -1, 0, 0, 0, 0, API.ck窗口.SWP_NOMOVE | API.ck窗口.SWP_NOSIZE);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -78,16 +78,19 @@ namespace mokuai
 			try
 			{
 				// A picture or red text forces RTF so that the formatting survives; anything else
-				// is written as plain text and loses its formatting.
+				// is written as plain text and loses its formatting. The file of the other format
+				// is removed, so a later load cannot pick up the older content.
 				if (富文本框.sfbhtp是否包含图片_正则() || 富文本框.sfbhhz是否包含红字_正则())
 				{
 					富文本框.SaveFile(目录 + 保存文件名_不带路径_不带扩展名 + ".rtf", RichTextBoxStreamType.RichText);
+					File.Delete(目录 + 保存文件名_不带路径_不带扩展名 + ".txt");
 				}
 				else
 				{
 
 					// 纯文本按系统默认编码写，与 LoadFile 读纯文本一致（Mono 的 SaveFile 会把中文写成 ?）
 					File.WriteAllText(目录 + 保存文件名_不带路径_不带扩展名 + ".txt", 富文本框.Text, System.Text.Encoding.Default);
+					File.Delete(目录 + 保存文件名_不带路径_不带扩展名 + ".rtf");
 				}
 			}
 			catch (IOException)
@@ -169,6 +172,7 @@ namespace mokuai
 			// available.
 			if (!r富文本框.zrsj载入数据(Convert.ToString(文件名_不带路径_不带扩展名), true))
 			{
+				r富文本框.Dispose();
 				return false;
 			}
 			List<Image> r图片列表 = qtp1取图片_所有(r富文本框.Rtf);
@@ -185,6 +189,7 @@ namespace mokuai
 				SendKeys.SendWait("^a");
 			}
 			string 文本 = 前方追加文本 + r富文本框.Text + 后方追加文本;
+			r富文本框.Dispose();
 			if (回调函数_替换自定义内容 != null)
 			{
 				文本 = 回调函数_替换自定义内容(文本);
@@ -318,6 +323,7 @@ namespace mokuai
 			// Group 2 holds the hex picture data that follows the control words of each {\pict
 			// group.
 			var result = Regex.Matches(rtb.Rtf, @"{\\pict[\s\S]+?\\bin(.*?)[ \t\{\}\\\n\r\f]*\s{0,}(.*?)}");
+			rtb.Dispose();
 			foreach (Match match in result)
 			{
 				string 十六进制 = match.Groups[2].Value.Replace(" ", "").Replace("\t", "").Replace("\n", "").Replace("\r", "").Replace("}", "");
@@ -408,8 +414,9 @@ namespace mokuai
 			// Selecting everything and then restoring the old start and length is what causes the
 			// flicker.
 			富文本框.Select(0, 富文本框.TextLength);
-			// Any embedded object makes the type differ from Text alone.
-			bool 结果 = 富文本框.SelectionType == RichTextBoxSelectionTypes.Text;
+			// Any embedded object makes the type differ from Text alone; more than one character
+			// adds the MultiChar flag, which does not count.
+			bool 结果 = (富文本框.SelectionType & ~RichTextBoxSelectionTypes.MultiChar) == RichTextBoxSelectionTypes.Text;
 			富文本框.Select(起点, 长度);
 			return 结果;
 		}

@@ -1,7 +1,6 @@
 /*
  * Extensions that bind a list box to a data source, and that wire a form so files dropped on it
- * replace a list box's items with their paths. The drop handler reads a static field that the
- * wiring call sets.
+ * replace the items of the list box wired with that form by their paths.
  */
 using System.Windows.Forms;
 
@@ -23,8 +22,8 @@ namespace mokuai
 
 
         /// <summary>
-        /// Every form wired by the method below shares this field; each call replaces it, and a
-        /// drop fills whichever list box it holds at that moment.
+        /// The list box of the last call to the method below; each form's drop fills the list box
+        /// wired with it.
         /// </summary>
         static   ListBox 拖放列表框;
 
@@ -83,7 +82,7 @@ namespace mokuai
 
                 //   触发文件拖放事件,获取拖入的文件名
 
-				拖放列表框.Items.Clear();
+				列表框.Items.Clear();
 
 
 
@@ -92,7 +91,7 @@ namespace mokuai
                 foreach (string 一个文件 in (string[])e.Data.GetData(DataFormats.FileDrop))
 
 
-                    拖放列表框.Items.Add(一个文件);
+                    列表框.Items.Add(一个文件);
 
 									
 								

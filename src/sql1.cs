@@ -8,7 +8,7 @@ namespace mokuai
     {
         public static string gx更新(string 表名, object id, string 列标题, object 待更新数据)
         {
-            return "Update " + 表名 + " set " + 列标题 +"=" + 待更新数据 + " where ID=" + id;
+            return "Update " + 表名 + " set " + 列标题 +"='" + Convert.ToString(待更新数据).Replace("'", "''") + "' where ID='" + Convert.ToString(id).Replace("'", "''") + "'";
         }
 
 
@@ -19,7 +19,7 @@ namespace mokuai
             {
                 临时sql = 临时sql + ","+ 列标题数组[i] + "='" + (待更新数据数组[i] ?? "").Replace("'", "''") + "'";
             }
-            return "Update " + 表名 + " set "+ 临时sql.Substring(1) +" where ID=" + id;
+            return "Update " + 表名 + " set "+ 临时sql.Substring(1) +" where ID='" + Convert.ToString(id).Replace("'", "''") + "'";
         }
 
         #region 删除
@@ -29,12 +29,12 @@ namespace mokuai
 
         public static string s1删(string 表名,string 列标题, object 被删除的项的值)
         {
-            return "Delete from " + 表名 + " where " + 列标题 + " = " + 被删除的项的值;
+            return "Delete from " + 表名 + " where " + 列标题 + " = '" + Convert.ToString(被删除的项的值).Replace("'", "''") + "'";
         }
 
         public static string s1删_in<T>(string 表名, T[] 被删除的项的值, string 列标题= "id")
         {
-            var strs = 被删除的项的值.Select(i => i.ToString());
+            var strs = 被删除的项的值.Select(i => "'" + i.ToString().Replace("'", "''") + "'");
 
             return "Delete from " + 表名 + " where " + 列标题 + " in (" + string.Join(",", strs) + ")";
         }

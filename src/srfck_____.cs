@@ -21,6 +21,7 @@ namespace mokuai
         public static extern int ImmSimulateHotKey(IntPtr hwnd, Int32 lngHotkey);
         protected override void OnActivated(EventArgs e)
         {
+                base.OnActivated(e);
                 if (API.ck窗口.GetForegroundWindow() != this.Handle)
                 {
                     zyone数据.i是否取消消息的使用或执行 = true;

@@ -359,9 +359,9 @@ namespace mokuai
                     d = zh1转换.dzs1到整数_失败默认返回一1_空返回失败值(zh8正则.qzpp取子匹配(f, 1, 2), 0);
 
 
-                    // The defaults are kept only when both numbers are 0. A single 0 is still
-                    // stored and then passed into pricing.
-                    if (c != 0 || d != 0)
+                    // The defaults are kept when either number is 0; pricing steps through the
+                    // links by the column count, so a count of 0 would never advance.
+                    if (c != 0 && d != 0)
                     {
                         hs行数 = c;
                         ls列数 = d;

@@ -52,7 +52,10 @@ public class CoreTests
     [Fact]
     public void Sql文本_转义引号并拼出语句()
     {
-        Assert.Equal("Update t set a='x''y',b='' where ID=3", sql1.gx更新("t", 3, new[] { "a", "b" }, new string[] { "x'y", null }));
+        Assert.Equal("Update t set a='x''y',b='' where ID='3'", sql1.gx更新("t", 3, new[] { "a", "b" }, new string[] { "x'y", null }));
+        Assert.Equal("Update t set a='x''y' where ID='o''k'", sql1.gx更新("t", "o'k", "a", "x'y"));
+        Assert.Equal("Delete from t where a = 'o''k'", sql1.s1删("t", "a", "o'k"));
+        Assert.Equal("Delete from t where id in ('1','o''k')", sql1.s1删_in("t", new[] { "1", "o'k" }));
         Assert.Equal("Delete from t where  a='1' and b='o''k'", sql1.s1删_and("t", new[] { "a", "b" }, new[] { "1", "o'k" }));
         Assert.Equal("Delete from t where id in ('1','o''k')", sql1.s1删("t", new[] { "1", "o'k" }));
         Assert.Equal(" INSERT INTO t (a) VALUES('v');SELECT LAST_INSERT_ROWID();", sql1.z1增.sz1数组_返回id("t", new[] { "a" }, new[] { "v" }));
@@ -92,6 +95,10 @@ public class CoreTests
             Assert.Equal(6, zzs1赞助商.ls列数);
             Assert.Equal(new[] { 450, 60, 60, 60, 60, 60, 60, 60, 60, 60, 100, 100, 150, 150 }, zzs1赞助商.jgsz价格数组);
             Assert.True(File.Exists(Path.Combine(网页文件夹, "大麦-广告管理.html")));
+            // 列数为 0 时留默认的 5 行 6 列，定价不卡死
+            File.WriteAllText(Path.Combine(网页文件夹, "gg行列数.txt"), "5*0");
+            Assert.True(System.Threading.Tasks.Task.Run(() => zzs1赞助商.dqggsj读取广告数据()).Wait(10000));
+            Assert.Equal(6, zzs1赞助商.ls列数);
         }
         finally
         {

@@ -31,6 +31,7 @@ public class FormTests
             RichTextBox 新框 = new RichTextBox();
             新框.dxnr读写内容_load内("默认", "便签", new Form());
             Assert.Equal("改了", 新框.Text);
+            Assert.True(新框.sfcwb是否纯文本_要选中一次会导致闪烁());
 
             // 红字存成 rtf，且带图片时优先载入 rtf
             新框.SelectAll();
@@ -41,6 +42,13 @@ public class FormTests
             RichTextBox 红框 = new RichTextBox();
             Assert.True(红框.zrsj载入数据("便签", true));
             Assert.True(红框.sfbhhz是否包含红字_正则());
+            // 换了格式再存，旧格式的文件不留，不带图片载入也读到新存的
+            RichTextBox 再开 = new RichTextBox();
+            Assert.True(再开.zrsj载入数据("便签"));
+            Assert.True(再开.sfbhhz是否包含红字_正则());
+            new RichTextBox { Text = "纯文本" }.bc保存_被占用不会保存("便签");
+            Assert.True(红框.zrsj载入数据("便签", true));
+            Assert.Equal("纯文本", 红框.Text);
             Assert.False(红框.zrsj载入数据("没有这个文件"));
         }
         finally
@@ -71,7 +79,8 @@ public class FormTests
         窗体.Controls.Add(工具栏);
         try
         {
-            工具栏.bdsj绑定数据_一个控件限用一次(new List<string> { "一", "二", "三" }, 菜单);
+            ToolStripButton 被点 = null;
+            工具栏.bdsj绑定数据_一个控件限用一次(new List<string> { "一", "二", "三" }, 菜单, 事件_左键单击: 按钮 => 被点 = 按钮);
             Assert.Equal(new[] { "一", "二", "三" }, new[] { 工具栏.Items[0].Text, 工具栏.Items[1].Text, 工具栏.Items[2].Text });
             Assert.Equal(2, kjgjl工具栏.jhdsy激活的索引);
             Assert.Same(工具栏.Items[2], kjgjl工具栏.bdjdan被单击的按钮_左键);
@@ -81,6 +90,16 @@ public class FormTests
             Assert.Equal(new[] { true, false, true }, new[] { 预设.GetItemChecked(0), 预设.GetItemChecked(1), 预设.GetItemChecked(2) });
             工具栏.jhan激活按钮(9);
             Assert.Equal(2, kjgjl工具栏.jhdsy激活的索引);
+            // 鼠标松开时才有 Click：左键点下激活并回调，右键的 Click 不算
+            窗体.Show();
+            点(工具栏, 0, MouseButtons.Left);
+            Assert.Equal(0, kjgjl工具栏.jhdsy激活的索引);
+            Assert.Same(工具栏.Items[0], 被点);
+            typeof(ToolStripItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(工具栏.Items[1], new object[] { new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0) });
+            Assert.Equal(0, kjgjl工具栏.jhdsy激活的索引);
+            工具栏.tjan1添加按钮_文本("四", null, false, null, null, null, 按钮 => 被点 = 按钮);
+            点(工具栏, 3, MouseButtons.Left);
+            Assert.Same(工具栏.Items[3], 被点);
         }
         finally
         {
@@ -88,6 +107,13 @@ public class FormTests
             程序.this程序 = null;
             窗体.Dispose();
         }
+    }
+
+    static void 点(ToolStrip 工具栏, int 索引, MouseButtons 键)
+    {
+        Rectangle 区域 = 工具栏.Items[索引].Bounds;
+        foreach (string 事件 in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+            typeof(ToolStrip).GetMethod(事件, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(工具栏, new object[] { new MouseEventArgs(事件 == "OnMouseMove" ? MouseButtons.None : 键, 1, 区域.X + 区域.Width / 2, 区域.Y + 区域.Height / 2, 0) });
     }
 
     [Fact]
@@ -187,6 +213,8 @@ public class FormTests
 
         ListBox 拖放框 = new ListBox();
         kjlbk列表框.hqtrdwjm获取拖入的文件名(窗体, 拖放框);
+        ListBox 别的框 = new ListBox();
+        kjlbk列表框.hqtrdwjm获取拖入的文件名(new Form(), 别的框);
         Assert.True(窗体.AllowDrop);
         MethodInfo 拖入 = typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic);
         MethodInfo 进入 = typeof(Control).GetMethod("OnDragEnter", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -195,6 +223,7 @@ public class FormTests
         Assert.Equal(DragDropEffects.None, 文本.Effect);
         拖入.Invoke(窗体, new object[] { new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { "/a.txt", "/b.txt" }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Link) });
         Assert.Equal(new object[] { "/a.txt", "/b.txt" }, new List<object>(拖放框.Items.Cast<object>()).ToArray());
+        Assert.Empty(别的框.Items);
         窗体.Dispose();
     }
 

@@ -64,6 +64,14 @@ namespace mokuai.Tests
         }
 
         [Fact]
+        public void 组合文字_写进缓冲()
+        {
+            var 缓冲 = new System.Text.StringBuilder(10);
+            Assert.Equal(3, ck1窗口_外部.zhwz组合文字(65001, 0, "你好", -1, 缓冲, 10));
+            Assert.Equal("你好", 缓冲.ToString());
+        }
+
+        [Fact]
         public void 发送空文本到焦点_不粘贴旧剪贴板()
         {
             using (Form 窗体 = new Form())

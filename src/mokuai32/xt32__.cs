@@ -69,7 +69,7 @@ public const int SWP_NOSIZE = 0x0001;
             public const uint SWP_NOACTIVATE = 0x0010;
             // hWndInsertAfter
             public const int HWND_BOTTOM = 1;
-            public const int HWND_TOP = -1;
+            public const int HWND_TOP = 0;
             /// <summary>
             /// Filled by GetGUIThreadInfo, which reads cbSize to check the layout, so the caller
             /// sets cbSize before the call.
@@ -121,7 +121,7 @@ public const int SWP_NOSIZE = 0x0001;
 
 
             [DllImport("User32.dll", EntryPoint = "FindWindowExA")]
-            public static extern System.IntPtr FindWindowExA(IntPtr? hwndParent, IntPtr? hwndChildAfter, string lpszClass, string lpszWindow);
+            public static extern System.IntPtr FindWindowExA(IntPtr hwndParent, IntPtr hwndChildAfter, string lpszClass, string lpszWindow);
 
             [DllImport("User32.dll", EntryPoint = "FindWindowExA")]
             public static extern System.IntPtr FindWindowExA(IntPtr hwndParent, int hwndChildAfter, string 标题, int lpszWindow);
@@ -155,7 +155,7 @@ public const int SWP_NOSIZE = 0x0001;
             public static extern int GetWindowText(IntPtr hWnd, System.Text.StringBuilder lpString, int nMaxCount);
 
             [DllImport("User32.dll", EntryPoint = "GetWindowLongA", SetLastError = true)]
-            public static extern long GetWindowLongA(System.IntPtr hwnd, int nIndex);
+            public static extern int GetWindowLongA(System.IntPtr hwnd, int nIndex);
 
             [DllImport("User32.dll", EntryPoint = "GetWindowLongA")]
             public static extern int GetWindowLongA(int hWnd, int wIndx);
@@ -184,7 +184,7 @@ public const int SWP_NOSIZE = 0x0001;
             /// wait until the target window has handled it.
             /// </summary>
             [DllImport("User32.dll", EntryPoint = "PostMessage", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
-            public static extern bool PostMessage(System.IntPtr hwnd, int msg, uint wParam, long lParam);
+            public static extern bool PostMessage(System.IntPtr hwnd, int msg, uint wParam, IntPtr lParam);
 
             [DllImport("User32.dll", EntryPoint = "SetWindowPos")]
             public static extern int SetWindowPos(System.IntPtr hwnd, int hWndInsertAfter, int x, int y, int cx, int cy, int wFlags);
