@@ -8,8 +8,8 @@ using Microsoft.Win32;
 using mokuai;
 using Xunit;
 
-// Issue 11: bc1报错 pop-ups, debug output and log, clipboard, exception settings; bc2报错; dl1代理's
-// reseller settings; fpj1防破解 config check (jchost检测host only followed in the code).
+// bc1报错 pop-ups, debug output and log, clipboard, exception settings; bc2报错; dl1代理's
+// reseller settings; fpj1防破解 config check.
 public class ErrorTests
 {
     // 运行动作，关掉它弹出的消息框，返回 标题|内容（没弹出为 null）

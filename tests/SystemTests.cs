@@ -10,8 +10,8 @@ using mokuai;
 using mokuai32;
 using Xunit;
 
-// Issue 8: xt1系统 (screen, machine, desktop tip, selected text), 控制面版 followed in code only,
-// and the mokuai32 volume / VM / GUI-thread calls. Windows calls go to the stand-in.
+// xt1系统 (screen, machine, desktop tip, selected text) and the mokuai32 volume / VM / GUI-thread
+// calls. Windows calls go to the stand-in.
 public class SystemTests
 {
     [DllImport("libX11.so.6")] static extern int XSetInputFocus(IntPtr 显示, IntPtr 窗口, int 回退, IntPtr 时间);

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using mokuai;
 using Xunit;
 
-// Issue 7: dxc1多线程 starters, pause/resume/stop, my thread pool, delayed run; xcc1线程池; flv's indexes.
+// dxc1多线程 starters, pause/resume/stop, my thread pool, delayed run; xcc1线程池; flv's indexes.
 public class ThreadTests
 {
     internal static bool 等待(Func<bool> 条件, int 毫秒 = 5000)

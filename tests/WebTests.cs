@@ -8,7 +8,7 @@ using System.Threading;
 using mokuai32;
 using Xunit;
 
-// Issue 10: wy32网页 fetches through WinINet, under Mono the stand-in's libcurl part, from pages
+// wy32网页 fetches through WinINet, under Mono the stand-in's libcurl part, from pages
 // this test serves on 127.0.0.1.
 public class WebTests
 {

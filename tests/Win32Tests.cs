@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using mokuai;
 using Xunit;
 
-// Issue 3: jobs that call Windows DLLs, which under Mono go to the stand-in stubs/win32/win32.c.
+// Jobs that call Windows DLLs, which under Mono go to the stand-in stubs/win32/win32.c.
 public class Win32Tests
 {
     // Mono raises Activated only through a window manager, and Xvfb runs none: the form is
