@@ -1,5 +1,5 @@
 /*
- * Stand-in for the remote database web service (WebService1.asmx) that src/fwq1___.cs calls through
+ * Stand-in for the remote database web service (WebService1.asmx) that src/fwq1服务器.cs calls through
  * ServiceReference1.WebService1SoapClient. The real server can't be had here. It answers the SOAP 1.1
  * operations of the contract WebService1Soap (csh, tjsj, bjsj, qdlsh, qsj) over HTTP with
  * HttpListener, and does the work on a SQLite file of its own for each database name

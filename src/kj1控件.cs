@@ -37,7 +37,7 @@ using System.Runtime.CompilerServices;
 namespace mokuai
     {
     /// <summary>
-    /// 控件   kj1控制.cs
+    /// 控件   kj1控件.cs
     /// </summary>
     public static class kj1控件
         {
