@@ -14,7 +14,6 @@ using System.Windows.Forms;
 
 namespace mokuai
 {
-	// Token: 0x020000DD RID: 221
 	public static class bc1报错
 	{
 		/// <summary>
@@ -33,7 +32,6 @@ namespace mokuai
 		///更新提示_链接窗口 版本窗口
 		/// </summary>
 		/// <param name="提示内容"></param>
-		// Token: 0x06000C34 RID: 3124 RVA: 0x00081F40 File Offset: 0x00080140
 		public static void gxts更新提示_链接窗口(string 提示内容)
 		{
 			// 链接到购买链接（代理配置），标题为版本号；没有提示内容即检测更新失败；关闭后程序照常运行
@@ -45,7 +43,6 @@ namespace mokuai
 		/// </summary>
 		/// <param name="提示文本"></param>
 		/// <param name="追加提示_无换行"></param>
-		// Token: 0x06000C35 RID: 3125 RVA: 0x00081F64 File Offset: 0x00080164
 		public static void tstc调试弹窗(this object 提示文本, object 追加提示_无换行 = null)
 		{
 			// Because this is an extension method on object, calling it on a null value does not
@@ -59,7 +56,6 @@ namespace mokuai
 		/// <param name="提示内容"></param>
 		/// <param name="前方提示内容"></param>
 		/// <param name="自带中括号的提示内容"></param>
-		// Token: 0x06000C36 RID: 3126 RVA: 0x00081F6C File Offset: 0x0008016C
 		public static void tssc调试输出(this object 提示内容, object 前方提示内容 = null, object 自带中括号的提示内容 = null)
 		{
 			// 例：前方提示内容[自带中括号的提示内容]提示内容；没有中括号内容时不加中括号
@@ -69,14 +65,12 @@ namespace mokuai
 		/// <summary>
 		/// 调试文本加上时间，追加到日志文件夹里的 调试.txt
 		/// </summary>
-		// Token: 0x06000C37 RID: 3127 RVA: 0x00081F70 File Offset: 0x00080170
 		public static void tsxwb调试写文本(this string 提示文本)
 		{
 			cjrzwjj创建日志文件夹();
 			File.AppendAllText(Path.Combine(Application.StartupPath, "log", "调试.txt"), DateTime.Now + " " + 提示文本 + Environment.NewLine);
 		}
 
-		// Token: 0x06000C38 RID: 3128 RVA: 0x00081F94 File Offset: 0x00080194
 		public static void tszjqbtc调试置剪切板弹窗(this string 需置剪贴板的文本, string 错误提示 = null)
 		{
 			try
@@ -93,7 +87,6 @@ namespace mokuai
 		/// <summary>
 		/// 调试输出一行五角星，在输出里好找
 		/// </summary>
-		// Token: 0x06000C3A RID: 3130 RVA: 0x00081FB8 File Offset: 0x000801B8
 		public static void wjxts五角星调试()
 		{
 			"★★★★★★★★★★".tssc调试输出();
@@ -102,7 +95,6 @@ namespace mokuai
 		/// <summary>
 		/// 程序所在文件夹下的 log 文件夹，已有时不做事
 		/// </summary>
-		// Token: 0x06000C3B RID: 3131 RVA: 0x00081FBC File Offset: 0x000801BC
 		public static void cjrzwjj创建日志文件夹()
 		{
 			Directory.CreateDirectory(Path.Combine(Application.StartupPath, "log"));
@@ -110,7 +102,6 @@ namespace mokuai
 
 
 
-		// Token: 0x06000C3E RID: 3134 RVA: 0x00081FE4 File Offset: 0x000801E4
 		public static void fxctc非线程弹窗(this Exception ex, string 文本_消息堆栈后_反馈前 = "", bool 调试模式才提示 = false)
 		{
 			// 调试模式：程序挂着调试器
@@ -125,7 +116,6 @@ namespace mokuai
 		/// <summary>
 		/// 关掉系统的 FIPS 算法策略（注册表 Lsa\FipsAlgorithmPolicy 的 Enabled 置 0），提示后结束程序
 		/// </summary>
-		// Token: 0x06000C42 RID: 3138 RVA: 0x00081FEC File Offset: 0x000801EC
 		public static void xfyc修复异常_FIPS验证的加密算法_结束(this Exception ex, string 差异信息 = "")
 		{
 			Registry.SetValue(@"HKEY_LOCAL_MACHINE\SYSTEM\CurrentControlSet\Control\Lsa\FipsAlgorithmPolicy", "Enabled", 0, RegistryValueKind.DWord);
@@ -136,19 +126,16 @@ namespace mokuai
 		/// <summary>
 		/// 标题为程序的版本号；内容为差异信息、异常消息、堆栈、建议操作和反馈提示
 		/// </summary>
-		// Token: 0x06000C43 RID: 3139 RVA: 0x00081FF0 File Offset: 0x000801F0
 		public static void tc弹窗_带版本号(this Exception ex, string 差异信息 = "", string 建议操作 = "")
 		{
 			MessageBox.Show(差异信息 + ex.Message + "\r\n" + ex.StackTrace + "\r\n" + 建议操作 + fkts反馈提示_前方带两个换行, "版本 " + Application.ProductVersion);
 		}
 
-		// Token: 0x06000C44 RID: 3140 RVA: 0x00081FF4 File Offset: 0x000801F4
 		public static void tc弹窗_带版本号_不带堆栈(this Exception ex, string 异常操作建议)
 		{
 			MessageBox.Show(ex.Message + "\r\n" + 异常操作建议 + fkts反馈提示_前方带两个换行, "版本 " + Application.ProductVersion);
 		}
 
-		// Token: 0x06000C45 RID: 3141 RVA: 0x00081FF8 File Offset: 0x000801F8
 		public static void tc1弹窗(this Exception ex, string 尾部标志)
 		{
 			MessageBox.Show(ex.Message + "\r\n" + ex.StackTrace + 尾部标志 + fkts反馈提示_前方带两个换行, "异常");
@@ -157,7 +144,6 @@ namespace mokuai
 		/// <summary>
 		/// 同 tc1弹窗，反馈一行为反馈QQ（bc2报错.fkqq反馈QQ_直接设值）
 		/// </summary>
-		// Token: 0x06000C46 RID: 3142 RVA: 0x00081FFC File Offset: 0x000801FC
 		public static void tcqq弹窗QQ(this Exception ex, string 尾部标志)
 		{
 			MessageBox.Show(ex.Message + "\r\n" + ex.StackTrace + 尾部标志 + "\r\n\r\n反馈QQ：" + bc2报错.fkqq反馈QQ_直接设值, "异常");
@@ -166,7 +152,6 @@ namespace mokuai
 		/// <summary>
 		/// 调试用：弹出异常的全部内容（类型、消息、内部异常、堆栈）和附加消息
 		/// </summary>
-		// Token: 0x06000C47 RID: 3143 RVA: 0x00082000 File Offset: 0x00080200
 		public static void tsfxctc调试非线程弹窗(Exception ex, string 附加消息 = "")
 		{
 			MessageBox.Show(ex + "\r\n" + 附加消息 + fkts反馈提示_前方带两个换行, "调试：异常");
@@ -175,7 +160,6 @@ namespace mokuai
 		/// <summary>
 		/// 异常名=异常提示，写入 配置\异常提示.txt（申配置节，保留已有的项）
 		/// </summary>
-		// Token: 0x06000C48 RID: 3144 RVA: 0x00082004 File Offset: 0x00080204
 		public static void xpz写配置(string 异常名, string 异常提示)
 		{
 			string 路径 = kjtpk图片框.查得读写配置文件的全路径("异常提示", "txt");
@@ -185,7 +169,6 @@ namespace mokuai
 			节.写入到配置文件(路径);
 		}
 
-		// Token: 0x06000C49 RID: 3145 RVA: 0x00082008 File Offset: 0x00080208
 		public static void zjqbtc置剪切板弹窗(this string 需置剪切板的文本, string 错误提示 = null)
 		{
 			// Like the debug variant above, but the pop-up only says the text was set.
@@ -203,7 +186,6 @@ namespace mokuai
 
 
 		// 程序卡死时，用来定位卡在哪里.用法： 1.cxyxz程序运行至() 2.cxyxz程序运行至(变量名) 3.cxyxz程序运行至(函数名())
-		// Token: 0x06000C4B RID: 3147 RVA: 0x0008200C File Offset: 0x0008020C
 		public static void cxyxz程序运行至(this object 异常提示)
 		{
 			// Arguments are evaluated before the call, so in usage 3 the named function still runs
@@ -215,7 +197,6 @@ namespace mokuai
 		/// 这个有用，新手可以直接拿去测试　程序运行至。C#　发生了什么。用于报错。用来寻找程序执行具体位置。
 		/// </summary>
 		/// <param name="异常提示"></param>
-		// Token: 0x06000C4C RID: 3148 RVA: 0x00082024 File Offset: 0x00080224
 		public static void cxyxjtwz程序运行具体位置(object 异常提示)
 		{
 			// Not an extension method, so it must be called as bc1报错.cxyxjtwz程序运行具体位置(value).

@@ -2,7 +2,6 @@ using System.ComponentModel;
 
 namespace mokuai
 {
-    // Token: 0x02000102 RID: 258
     public static class bdsl1绑定数列
     {
         /// <summary>
@@ -10,7 +9,6 @@ namespace mokuai
         /// 让完全确定的数列id匹配.一般组件获取的绑定数列,最后一列是序号列,且值绝不会发生变化.所以删除""序号为0"""0"
         /// 这里只要遍历到符合的就会立刻删除.且删除动作是在list内呈现的,动态删除,不返回最新的绑定数列.
         /// </summary>
-        // Token: 0x06000EAF RID: 3759 RVA: 0x00091D08 File Offset: 0x0008FF08
         public static void sc1删除_id列_标题为id<T>(this BindingList<T> 准备删除的绑定数列, params long[] 要删除的id)
         {
             for (int i = 准备删除的绑定数列.Count - 1; i >= 0; i--)

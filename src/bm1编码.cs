@@ -12,7 +12,6 @@ using Microsoft.JScript.Vsa;
 
 namespace mokuai
 {
-    // Token: 0x020000AA RID: 170
     public class bm1编码
     {
         /// <summary>
@@ -25,7 +24,6 @@ namespace mokuai
         /// </summary>
         /// <param name="欲编码字符串">请准备是对"utf8单字节码"编码的文本.使用前先使用.dn电脑utf8_文本()</param>
         /// <returns>将返回BASE64编码后的字符串。</returns>
-        // Token: 0x0600080C RID: 2060 RVA: 0x00056694 File Offset: 0x00054894
         public static string bm编码Base64(string 欲编码字符串)
         {
             // 每个字符当作一个字节
@@ -37,7 +35,6 @@ namespace mokuai
         /// </summary>
         /// <param name="欲解码字符串"></param>
         /// <returns></returns>
-        // Token: 0x0600080D RID: 2061 RVA: 0x000566B8 File Offset: 0x000548B8
         public static string jm解码Base64(string 欲解码字符串)
         {
             // 不是合法的Base64时抛出 FormatException
@@ -49,7 +46,6 @@ namespace mokuai
         /// </summary>
         /// <param name="欲编码字符串"></param>
         /// <returns></returns>
-        // Token: 0x0600080E RID: 2062 RVA: 0x000566DC File Offset: 0x000548DC
         public static string dn电脑utf32(string 欲编码字符串)
         {
             // 每个码点四个字符（小端）
@@ -63,31 +59,26 @@ namespace mokuai
         /// </summary>
         /// <param name="欲编码字符串"></param>
         /// <returns></returns>
-        // Token: 0x0600080F RID: 2063 RVA: 0x00056700 File Offset: 0x00054900
         public static string dn电脑utf8_文本_win7中文数字混输在war3有问题_win10又正常了(string 欲编码字符串)
         {
             return dn电脑utf8_文本(欲编码字符串);
         }
 
-		// Token: 0x06000810 RID: 2064 RVA: 0x00056724 File Offset: 0x00054924
 		public static string dn电脑utf8_文本(string 欲编码字符串)
 		{
 			return Encoding.GetEncoding(28591).GetString(Encoding.UTF8.GetBytes(欲编码字符串));
 		}
 
-		// Token: 0x06000811 RID: 2065 RVA: 0x00056748 File Offset: 0x00054948
 		public static byte[] dn电脑utf8_字节集(string 欲编码字符串)
 		{
 			return Encoding.UTF8.GetBytes(欲编码字符串);
 		}
 
-		// Token: 0x06000812 RID: 2066 RVA: 0x0005676C File Offset: 0x0005496C
 		public static byte[] dn电脑gbk_字节集(string 欲编码字符串)
 		{
 			return Encoding.GetEncoding("GBK").GetBytes(欲编码字符串);
 		}
 
-		// Token: 0x06000813 RID: 2067 RVA: 0x00056780 File Offset: 0x00054980
 		public static string urlUTF8(string 欲编码字符串)
 		{
 			// 百分号后写大写十六进制；"abc" 原样返回，与 urlGBK 相同
@@ -99,14 +90,12 @@ namespace mokuai
         /// </summary>
         /// <param name="欲编码字符串"></param>
         /// <returns></returns>
-        // Token: 0x06000814 RID: 2068 RVA: 0x000567A4 File Offset: 0x000549A4
         public static string urlGBK(string 欲编码字符串)
         {
             byte[] 字节 = Encoding.GetEncoding("GBK").GetBytes(欲编码字符串);
             return Encoding.ASCII.GetString(WebUtility.UrlEncodeToBytes(字节, 0, 字节.Length));
         }
 
-        // Token: 0x06000815 RID: 2069 RVA: 0x000567C8 File Offset: 0x000549C8
         public static string jm解码urlUTF8(string 欲解码字符串)
         {
             // 不合法的百分号转义原样保留
@@ -118,21 +107,18 @@ namespace mokuai
         /// </summary>
         /// <param name="欲解码字符串"></param>
         /// <returns></returns>
-        // Token: 0x06000816 RID: 2070 RVA: 0x000567EC File Offset: 0x000549EC
         public static string jm解码urlGBK(string 欲解码字符串)
         {
             byte[] 字节 = Encoding.GetEncoding("GBK").GetBytes(欲解码字符串);
             return Encoding.GetEncoding("GBK").GetString(WebUtility.UrlDecodeToBytes(字节, 0, 字节.Length));
         }
 
-		// Token: 0x06000817 RID: 2071 RVA: 0x00056810 File Offset: 0x00054A10
 		public static string usc2到ansi(string 欲解码字符串)
 		{
 			// ANSI（GBK）字节，每个字节一个字符
 			return Encoding.GetEncoding(28591).GetString(Encoding.GetEncoding("GBK").GetBytes(欲解码字符串));
 		}
 
-		// Token: 0x06000818 RID: 2072 RVA: 0x00056834 File Offset: 0x00054A34
 		private static object zh转换(object 值)
 		{
 			// Takes and returns object, giving null for every value.
