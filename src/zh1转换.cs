@@ -44,9 +44,8 @@ namespace mokuai
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string ConvertStr(string str)
         {
-            byte[] bytes = new byte[str.Length];
             // Code page 936 is GB2312 and 65001 is UTF-8.
-            bytes = System.Text.Encoding.GetEncoding(936).GetBytes(str);                //获取originalStr字符串的GB2312字节数据
+            byte[] bytes = System.Text.Encoding.GetEncoding(936).GetBytes(str);                //获取str字符串的GB2312字节数据
             bytes = System.Text.Encoding.Convert(System.Text.Encoding.GetEncoding(936), System.Text.Encoding.GetEncoding(65001), bytes);//由GB2312到UTF-8编码的转换
             return System.Text.Encoding.GetEncoding(65001).GetString(bytes);             //将UTF-8的字节数组转换为字符串
         }
@@ -62,8 +61,7 @@ namespace mokuai
                 Encoding gb2312 = Encoding.GetEncoding("GB2312");
                 byte[] temp = utf8.GetBytes(str);
                 byte[] temp1 = Encoding.Convert(utf8, gb2312, temp);
-                string result = gb2312.GetString(temp1);
-                return result;
+                return gb2312.GetString(temp1);
             }
             catch (Exception es)
             {
@@ -82,8 +80,7 @@ namespace mokuai
 
                 byte[] temp = gb2312.GetBytes(str);
                 byte[] temp1 = Encoding.Convert(gb2312, utf8, temp);
-                string result = utf8.GetString(temp1);
-                return result;
+                return utf8.GetString(temp1);
 
             }
             catch (Exception es)
@@ -104,8 +101,7 @@ namespace mokuai
             // Reads the first four bytes in the machine's byte order, e.g. {1,0,0,0} gives 1 on
             // little-endian hardware. Extra bytes are ignored; fewer than four, or a null array,
             // throws.
-            int 值0 = BitConverter.ToInt32(将转为整数的字节集, 0);
-            return 值0;
+            return BitConverter.ToInt32(将转为整数的字节集, 0);
         }
 
 
@@ -118,8 +114,7 @@ namespace mokuai
         {
             // Inverse of zjjdzs字节集到整数 and always four bytes long, e.g. 258 gives {2,1,0,0} on a
             // little-endian machine.
-            byte[] newI = BitConverter.GetBytes(将转为字节集的整数); //i 为要转换的int变量
-            return newI;
+            return BitConverter.GetBytes(将转为字节集的整数);
         }//
         #endregion 子集型类型转换
 
@@ -130,8 +125,7 @@ namespace mokuai
         {
             // Returns the UTF-16 code unit, so non-ASCII characters give values above 127; 'A'
             // gives 65.
-            int asc = Convert.ToInt32(字符);
-            return asc;
+            return Convert.ToInt32(字符);
         }
 
         //将ASCII码式转换为字符型
@@ -140,8 +134,7 @@ namespace mokuai
         {
             // Convert.ToChar throws for values below 0 or above 65535, and there is no fallback
             // here.
-            string st = Convert.ToChar(ASCII码).ToString();
-            return st;
+            return Convert.ToChar(ASCII码).ToString();
         }
         #endregion
 
@@ -154,8 +147,7 @@ namespace mokuai
         {
             try
             {
-                double output = Convert.ToDouble(将转为小数的参数);
-                return output;
+                return Convert.ToDouble(将转为小数的参数);
             }
             catch
             {
@@ -176,8 +168,7 @@ namespace mokuai
                 if (将转为int的对象 == null) { return 失败返回; }
                 // A boxed double is rounded to the nearest even integer rather than rejected, e.g.
                 // 2.5 gives 2. The text "2.5" fails parsing and returns the fallback.
-                int re = Convert.ToInt32(将转为int的对象);
-                return re;
+                return Convert.ToInt32(将转为int的对象);
             }
             catch
             {
@@ -191,8 +182,7 @@ namespace mokuai
             try
             {
                 // There is no null check here, so null yields 0 rather than the fallback.
-                long re = System.Convert.ToInt64(将转为long的对象);
-                return re;
+                return System.Convert.ToInt64(将转为long的对象);
             }
             catch
             {
@@ -209,8 +199,7 @@ namespace mokuai
             try
             {
                 // Values outside -32768..32767 throw OverflowException and end up as the fallback.
-                short re = System.Convert.ToInt16(将转为short的对象);
-                return re;
+                return System.Convert.ToInt16(将转为short的对象);
             }
             catch
             {
@@ -266,21 +255,20 @@ namespace mokuai
                     case true:
                         //去除坐标信息体
                         int 分隔位置 = 文本.IndexOf(坐标分隔符, StringComparison.Ordinal);
-                        var _XZB2 = 文本.Substring(0, 分隔位置);
-                        var _YZB2 = 文本.Substring(分隔位置 + 坐标分隔符.Length);
+                        var X文本 = 文本.Substring(0, 分隔位置);
+                        var Y文本 = 文本.Substring(分隔位置 + 坐标分隔符.Length);
                         //求取坐标信息
-                        int XZB_X2 = _XZB2.dzs1到整数_失败默认返回一1_空返回失败值(); int YZB_Y2 = _YZB2.dzs1到整数_失败默认返回一1_空返回失败值();
-                        return new System.Drawing.Point(XZB_X2, YZB_Y2);
+                        return new System.Drawing.Point(X文本.dzs1到整数_失败默认返回一1_空返回失败值(), Y文本.dzs1到整数_失败默认返回一1_空返回失败值());
                     case false:
                         if (文本 == null) { return new System.Drawing.Point(-1, -1); }
                         // Handles a form like "0x10(20)". The hex digits after 0x up to the first
                         // '(' are X and the hex digits inside the parentheses are Y, giving
                         // (16,32).
-                        int a = 文本.IndexOf("0x", System.StringComparison.OrdinalIgnoreCase);//取开始点坐标，忽略大小写 
-                        int b = 文本.IndexOf('(');//取第一个(坐标 
-                        int d = 文本.IndexOf(')');//取第一个)坐标 
+                        int 开始 = 文本.IndexOf("0x", System.StringComparison.OrdinalIgnoreCase);//取开始点坐标，忽略大小写 
+                        int 左括号 = 文本.IndexOf('(');//取第一个(坐标 
+                        int 右括号 = 文本.IndexOf(')');//取第一个)坐标 
                                                 //根据开始坐标来取坐标 
-                        int XZB_X3 = 0; int YZB_Y3 = 0; switch (a < 0)
+                        int X = 0; int Y = 0; switch (开始 < 0)
                         {
                             // Text with neither 0x nor a comma, including empty text, returns
                             // (0,0) rather than (-1,-1).
@@ -289,12 +277,11 @@ namespace mokuai
                             case false:
                                 // If '(' or ')' is missing or out of order, Substring gets a
                                 // negative length and throws, and the catch returns (-1,-1).
-                                XZB_X3 = Convert.ToInt32(文本.Substring(a + 2, b - (a + 2)), 16);
-                                YZB_Y3 = Convert.ToInt32(文本.Substring(b + 1, d - (b + 1)), 16);
+                                X = Convert.ToInt32(文本.Substring(开始 + 2, 左括号 - (开始 + 2)), 16);
+                                Y = Convert.ToInt32(文本.Substring(左括号 + 1, 右括号 - (左括号 + 1)), 16);
                                 break;
                         }
-                        int 最终X2 = XZB_X3; int 最终Y2 = YZB_Y3;
-                        return new System.Drawing.Point(最终X2, 最终Y2);
+                        return new System.Drawing.Point(X, Y);
                 }
 
                 //异常处理，返回
@@ -326,8 +313,7 @@ namespace mokuai
             }
             catch
             {
-                var bts = System.Text.Encoding.ASCII.GetBytes(文本);
-                return bts;
+                return System.Text.Encoding.ASCII.GetBytes(文本);
             }
         }
 
