@@ -23,7 +23,7 @@ namespace mokuai
             }
             else
             {
-                字号 = (float)(字号 - 1.0F);
+                字号 = 字号 - 1.0F;
             }
             return qzt取字体(字号, 字体.Name, 字体.Style);
         }
@@ -32,8 +32,7 @@ namespace mokuai
         public static Font qzt取字体(float 字号, string 字体 = "宋体", FontStyle 字体样式 = FontStyle.Regular)
         {
             // The size uses the Font constructor's default unit, points.
-            Font gezi_tj = new Font(字体, 字号, 字体样式);
-            return gezi_tj;
+            return new Font(字体, 字号, 字体样式);
         }
 
         /// <summary>
@@ -49,7 +48,7 @@ namespace mokuai
             }
             else
             {
-                字号 = (float)(字号 + 1.0f);
+                字号 = 字号 + 1.0f;
             }
             return qzt取字体(字号, 字体.Name, 字体.Style);
         }
