@@ -300,13 +300,11 @@ namespace mokuai
 		}
 		public static Color qxzszys取选中首字颜色(this RichTextBox 富文本框)
 		{
-			Color 返回颜色 = 富文本框.SelectionColor;
-			return 返回颜色;
+			return 富文本框.SelectionColor;
 		}
 		public static System.Drawing.Font qxzszzt取选中首字字体(this RichTextBox 富文本框)
 		{
-			System.Drawing.Font qxzszzt = 富文本框.SelectionFont;
-			return qxzszzt;
+			return 富文本框.SelectionFont;
 		}
 		#endregion 缩小  放大 改变字体
 
@@ -314,7 +312,7 @@ namespace mokuai
 
 		public static List<Image> qtp1取图片_所有(string rtf文本_多图)
 		{
-			List<Image> ii = new List<Image>();
+			List<Image> 图片列表 = new List<Image>();
 
 			// Round-tripping through a box normalizes the RTF before the regex runs.
 			RichTextBox rtb = new RichTextBox { BackColor = Color.FromArgb(255, 255, 255), Rtf = rtf文本_多图 };
@@ -329,20 +327,20 @@ namespace mokuai
 				string 十六进制 = match.Groups[2].Value.Replace(" ", "").Replace("\t", "").Replace("\n", "").Replace("\r", "").Replace("}", "");
 				// An odd count of hex digits drops the last digit: "0A1B2" gives 2 bytes. A
 				// non-hex character makes Convert.ToByte throw.
-				byte[] bb = new byte[十六进制.Length / 2];
-				for (int f = 0; f < bb.Length; f++)
+				byte[] 字节 = new byte[十六进制.Length / 2];
+				for (int f = 0; f < 字节.Length; f++)
 				{
-					bb[f] = Convert.ToByte(十六进制.Substring(f * 2, 2), 16);
+					字节[f] = Convert.ToByte(十六进制.Substring(f * 2, 2), 16);
 				}
 
-				MemoryStream ms = new MemoryStream(bb);
+				MemoryStream ms = new MemoryStream(字节);
 
 				// The stream stays open because the returned image reads from it; data that is not
 				// a picture makes FromStream throw.
-				ii.Add(Image.FromStream(ms, true, true));
+				图片列表.Add(Image.FromStream(ms, true, true));
 			}
 
-			return ii;
+			return 图片列表;
 		}
 		#region 获取剪贴板中rtf格式的图片
 
@@ -363,11 +361,10 @@ namespace mokuai
 
 
 
-		private static Image 取首张图片(object target)
+		private static Image 取首张图片(string rtf文本)
 		{
 
-			List<Image> image = qtp1取图片_所有((string)target);
-			return image.FirstOrDefault();
+			return qtp1取图片_所有(rtf文本).FirstOrDefault();
 
 		}
 		#endregion 获取剪贴板中rtf格式的图片
