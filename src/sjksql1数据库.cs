@@ -22,14 +22,14 @@ namespace mokuai
         #region 打开 关闭
 
 
-        static string url;
-        static string 数据库路径;
-        static string scd数据库路径;
+        static string 文件夹;
+        static string 只读;
+        static string 连接池;
         /// <summary>
         /// Holds "3000" but is only ever used as the password slot of the connection string.
         /// </summary>
-        static string 毫秒;
-        static string 完整地址;
+        static string 密码;
+        static string 连接字符串;
         /// <summary>
         /// The static constructor creates this connection; dk打开 opens it and gb关闭 closes it.
         /// </summary>
@@ -40,22 +40,22 @@ namespace mokuai
         /// </summary>
         static sjksql1数据库()
         {
-            //设置 url
-            url =示例示例.ywj.ph配置库文件;
-            //设置 毫秒
-            毫秒 = "3000";
+            //设置 文件夹
+            文件夹 =示例示例.ywj.ph配置库文件;
+            //设置 密码
+            密码 = "3000";
             // Only the exact text "1" turns pooling on; any other value, null included, yields
             // "false".
-            scd数据库路径 = yy颜色.wgd=="1"?"true":"false";
+            连接池 = yy颜色.wgd=="1"?"true":"false";
             // Read Only follows the same rule: "1" gives True, and everything else gives False.
-            数据库路径 = Jz只读读取缓存 == "1" ? "True" : "False";
+            只读 = Jz只读读取缓存 == "1" ? "True" : "False";
 
             // The arguments fill the four slots in order: file prefix, password, pooling and Read
-            // Only, so a url of "cfg/" gives the data source cfg/ini.sqlite.
-            完整地址 = wb1文本.gc1构成(@"data source={0}ini.sqlite;password={1};pooling={2};Read Only={3}", url, 毫秒, scd数据库路径, 数据库路径);
+            // Only, so a 文件夹 of "cfg/" gives the data source cfg/ini.sqlite.
+            连接字符串 = wb1文本.gc1构成(@"data source={0}ini.sqlite;password={1};pooling={2};Read Only={3}", 文件夹, 密码, 连接池, 只读);
 
             //设置 cn缓存读配置 对象 
-            cn缓存读配置 = new SQLiteConnection(完整地址);
+            cn缓存读配置 = new SQLiteConnection(连接字符串);
         }
 
         #region 打开
