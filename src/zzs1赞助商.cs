@@ -176,9 +176,8 @@ namespace mokuai
         /// </summary>
         public static void dj定价_在线(int 行数, int 列数)
         {
-            int c = 列数;
             int j;
-            switch (c)
+            switch (列数)
             {
                 case 7:
                     {
@@ -285,7 +284,7 @@ namespace mokuai
                     e++;
                 }
 
-                b += c;
+                b += 列数;
             }
 
 
@@ -344,27 +343,27 @@ namespace mokuai
             ls列数 = 6;
             try
             {
-                int c = 0;
-                int d = 0;
+                int 行数 = 0;
+                int 列数 = 0;
 
 
-                string f = zg8更改.wj文件(hs获取软件网页文件夹路径(), "gg行列数.txt", "5*6", "utf-8");
+                string 行列数 = zg8更改.wj文件(hs获取软件网页文件夹路径(), "gg行列数.txt", "5*6", "utf-8");
 
                 // The pattern is one digit, one or two other characters, then one digit. For
                 // example, "5*6" yields rows 5 and columns 6, and "10*6" captures 1 and 0.
-                if (zh8正则.shi是否_完整配置_字符串正则匹配匹配(f, "(\\d).{1,2}?(\\d)"))
+                if (zh8正则.shi是否_完整配置_字符串正则匹配匹配(行列数, "(\\d).{1,2}?(\\d)"))
                 {
-                    c = zh1转换.dzs1到整数_失败默认返回一1_空返回失败值(zh8正则.qzpp取子匹配(f, 1, 1), 0);
+                    行数 = zh1转换.dzs1到整数_失败默认返回一1_空返回失败值(zh8正则.qzpp取子匹配(行列数, 1, 1), 0);
 
-                    d = zh1转换.dzs1到整数_失败默认返回一1_空返回失败值(zh8正则.qzpp取子匹配(f, 1, 2), 0);
+                    列数 = zh1转换.dzs1到整数_失败默认返回一1_空返回失败值(zh8正则.qzpp取子匹配(行列数, 1, 2), 0);
 
 
                     // The defaults are kept when either number is 0; pricing steps through the
                     // links by the column count, so a count of 0 would never advance.
-                    if (c != 0 && d != 0)
+                    if (行数 != 0 && 列数 != 0)
                     {
-                        hs行数 = c;
-                        ls列数 = d;
+                        hs行数 = 行数;
+                        ls列数 = 列数;
                     }
 
                 }
