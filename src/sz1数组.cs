@@ -131,11 +131,11 @@ namespace mokuai
         {
             var 字符串 = "";
 
-            foreach (var arr in 数组)
+            foreach (var 单项 in 数组)
             {
                 // The predicate receives the item's ToString text; with no predicate, every item
                 // is appended.
-                if (函数_判断是否追加_参数为单项文本 == null || 函数_判断是否追加_参数为单项文本(arr.ToString()) == true)
+                if (函数_判断是否追加_参数为单项文本 == null || 函数_判断是否追加_参数为单项文本(单项.ToString()) == true)
                 {
 
                     // Every item gets a trailing space. For {a,b} with "-", putting the mark in
@@ -143,11 +143,11 @@ namespace mokuai
                     if (在前面加 == true)
                     {
                         字符串 += 添加的字符;
-                        字符串 += arr + " ";//带空格分隔
+                        字符串 += 单项 + " ";//带空格分隔
                     }
                     else
                     {
-                        字符串 += arr + " ";//带空格分隔
+                        字符串 += 单项 + " ";//带空格分隔
                         字符串 += 添加的字符;
                     } 
                 }
@@ -236,16 +236,16 @@ namespace mokuai
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static T[] zhsz组合数组<T>(params T[][] arg)
         {
-            var spb = new List<T>();
+            var 组合后的数组 = new List<T>();
 
             foreach (var 单个数组 in arg)
             {
                 // Null arrays are skipped. Calling with no arrays gives an empty array.
                 if (单个数组 == null) continue;
-                spb.AddRange(单个数组);
+                组合后的数组.AddRange(单个数组);
             }
 
-            return spb.ToArray();
+            return 组合后的数组.ToArray();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
