@@ -10,7 +10,7 @@ namespace mokuai
 {
     public class sjk4数据库
     {
-        List<long> blid01Ids;
+        List<long> 子孙id列表;
 
         #region 查询
 
@@ -25,14 +25,14 @@ namespace mokuai
         public long[] blid遍历ID_多级(string 表名, long[] 查找的id, string 父ID_列标题, string id列标题 = "id")
         {
             // 逐代查找：本代的子孙作为下一代的父亲，直到没有子孙；不含 查找的id 本身
-            blid01Ids = new List<long>();
+            子孙id列表 = new List<long>();
             long[] 父id = 查找的id;
             while (父id.Length > 0)
             {
                 父id = sjksql1数据库.dl读列<long>("SELECT " + id列标题 + " FROM " + 表名 + " WHERE " + 父ID_列标题 + " IN (" + sjksql1数据库.csm参数名(父id.Length) + ")", id列标题, 父id.Cast<object>().ToArray());
-                blid01Ids.AddRange(父id);
+                子孙id列表.AddRange(父id);
             }
-            return blid01Ids.ToArray();
+            return 子孙id列表.ToArray();
         }
         #endregion
     }
