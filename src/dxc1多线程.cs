@@ -2,7 +2,7 @@
  * Runs caller routines on background threads through small private holder classes. Each public
  * starter fills a holder's fields and hands its 运行 method (or 停止, 执行结束程序) to a new thread as
  * the thread body; only tz2停止_捕_线 runs 停止 on the calling thread. That body calls the routine,
- * and can catch any exception and show a message box, or pass a follow-up delegate to 处理两对象取值,
+ * and can catch any exception and show a message box, or pass a follow-up delegate to 在界面线程运行,
  * which runs it on the UI thread. Stopping uses Abort followed by Join, and delayed runs sleep
  * before calling. The shared state is 线程池已启动 and 线程池列表 (my thread pool) and the stop flag
  * behind tzsfbax停止是否被按下. fpj1防破解 at the end holds two checks that end the program.
@@ -302,7 +302,7 @@ namespace mokuai
 
         /// <summary>
         /// Helper stubs. Each one ignores its arguments and returns a constant or nothing, except
-        /// 处理两对象取值. For example, 允许设置控件检查 always returns true and 取对象状态 returns the
+        /// 在界面线程运行. For example, 允许设置控件检查 always returns true and 取对象状态 returns the
         /// default ThreadState.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -329,7 +329,7 @@ namespace mokuai
         /// 在目标控件的界面线程上运行委托（目标为 null 时用主窗体 程序.this程序），返回委托的返回值
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object 处理两对象取值(object a, object b) => ((Control)a ?? 程序.this程序).Invoke((Delegate)b);
+        internal static object 在界面线程运行(object a, object b) => ((Control)a ?? 程序.this程序).Invoke((Delegate)b);
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void 处理对象3(object a) { }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -451,7 +451,7 @@ namespace mokuai
             public Action 回调函数_线程安全;
             public string 线程内出错提示;
             /// <summary>
-            /// Keeps the Action built from 执行回调, so the delegate passed to 处理两对象取值 stays reachable
+            /// Keeps the Action built from 执行回调, so the delegate passed to 在界面线程运行 stays reachable
             /// from the holder.
             /// </summary>
             public Action 回调委托;
@@ -487,9 +487,9 @@ namespace mokuai
                 if (this.回调函数_线程安全 != null)
                 {
                     this.回调委托 = new Action(this.执行回调);
-                    // The follow-up is wrapped in an Action bound to 执行回调 and passed to 处理两对象取值,
+                    // The follow-up is wrapped in an Action bound to 执行回调 and passed to 在界面线程运行,
                     // which runs it on the main form's UI thread and waits for it.
-                    dxc1多线程.处理两对象取值(null, this.回调委托);
+                    dxc1多线程.在界面线程运行(null, this.回调委托);
                 }
                 dxc1多线程.安全允许代码调用控件_注释码();
             }
@@ -541,19 +541,18 @@ namespace mokuai
                 // Nothing wraps this call, so an exception from the routine leaves 运行 before the
                 // restore delegate is built.
                 this.无参函数型();
-                // The restore step goes through 处理两对象取值, which runs 恢复检查 on the main form's UI
+                // The restore step goes through 在界面线程运行, which runs 恢复检查 on the main form's UI
                 // thread, so the cross-thread call check is on again once the routine has ended.
                 this.恢复委托 = new Action(this.恢复检查);
-                dxc1多线程.处理两对象取值(null, this.恢复委托);
+                dxc1多线程.在界面线程运行(null, this.恢复委托);
                 dxc1多线程.非安全允许代码调用控件_注释码();
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal void 恢复检查()
             {
-                // The constant expression 2 != 1 evaluates to true, so this turns the cross-thread
-                // call check back on for all threads.
-                Form.CheckForIllegalCrossThreadCalls = 2 != 1;
+                // This turns the cross-thread call check back on for all threads.
+                Form.CheckForIllegalCrossThreadCalls = true;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
