@@ -101,18 +101,18 @@ namespace mokuai
         public static void dxpz读写配置_load内_选择列表框(this ToolStrip 工具栏, Form this窗口, CheckedListBox 选择列表框)
         {
             //对系统声音进行判断并启动
-            int 数据1 = this窗口.F2findControl找控件(jlzhStrings.C系统声音.ToString()).直接转为_byte空判断(Datas.E2B主软件配置[jlzhStrings.I12系统声音.ToString()]);
+            int 系统声音 = this窗口.F2findControl找控件(jlzhStrings.C系统声音.ToString()).直接转为_byte空判断(Datas.E2B主软件配置[jlzhStrings.I12系统声音.ToString()]);
             // An odd stored value turns the sound control on: 1 or 3 gives true, 0 or 2 gives
             // false.
-            this窗口.F2findControl找控件(jlzhStrings.C系统声音.ToString()).F3value值((数据1 % 2 == 1));
+            this窗口.F2findControl找控件(jlzhStrings.C系统声音.ToString()).F3value值((系统声音 % 2 == 1));
 
 
             //27210002种子资源：是否自动定位到序列号
-            int 数据2 = this窗口.F2findControl找控件(jlzhStrings.C种子链接关键词.ToString()).直接转为_byte空判断(Datas.E2B主软件配置[jlzhStrings.I12种子链接关键词.ToString()]);
+            int 种子链接关键词 = this窗口.F2findControl找控件(jlzhStrings.C种子链接关键词.ToString()).直接转为_byte空判断(Datas.E2B主软件配置[jlzhStrings.I12种子链接关键词.ToString()]);
             // Value 1 selects the scroll-to-sequence option and 2 the custom position; any other
             // value leaves all four controls as they are. Both branches set the start and end
             // boxes to numeric input.
-            if (数据2 == 1)
+            if (种子链接关键词 == 1)
             {
                 //滚动到序列
                 this窗口.F2findControl找控件(jlzhStrings.C种子链接关键词.ToString() + "_checkbox_radiobox").F3value值(true);
@@ -120,7 +120,7 @@ namespace mokuai
                 this窗口.F2findControl找控件(jlzhStrings.C种子链接关键词.ToString() + "_数值_start").FadvControlf(允许输入的字符.数值);
                 this窗口.F2findControl找控件(jlzhStrings.C种子链接关键词.ToString() + "_数值_end").FadvControlf(允许输入的字符.数值);
             }
-            else if (数据2 == 2)
+            else if (种子链接关键词 == 2)
             {
                 //滚动到指定位置
                 this窗口.F2findControl找控件(jlzhStrings.C种子链接关键词.ToString() + "_checkbox_radiobox").F3value值(false);
@@ -190,7 +190,7 @@ namespace mokuai
                 //表示点击按钮是左键
                 if (!(e is MouseEventArgs 鼠标) || 鼠标.Button == MouseButtons.Left)
                 {
-                    工具栏.jhan激活按钮((int)工具栏.Items.IndexOf(按钮));  //设置选中
+                    工具栏.jhan激活按钮(工具栏.Items.IndexOf(按钮));  //设置选中
                     (按钮.GetCurrentParent() as ToolStrip).Select();  //设置选中(不加判定的话会影响到radiobox)
                     事件_左键单击?.Invoke(按钮);    //执行左键时的方法
                 }
@@ -228,7 +228,7 @@ namespace mokuai
                 //表示点击按钮是左键
                 if (!(e is MouseEventArgs 鼠标) || 鼠标.Button == MouseButtons.Left)
                 {
-                    工具栏.jhan激活按钮((int)工具栏.Items.IndexOf(按钮));  //设置选中
+                    工具栏.jhan激活按钮(工具栏.Items.IndexOf(按钮));  //设置选中
                     (按钮.GetCurrentParent() as ToolStrip).Select();  //设置选中(不加判定的话会影响到radiobox)
                     事件_左键单击?.Invoke(按钮);    //执行左键时的方法
                 }
