@@ -8,8 +8,6 @@ namespace mokuai
         {
 
             InputLanguageCollection installedInputLanguages = InputLanguage.InstalledInputLanguages;
-            //获取默认输入法  
-            InputLanguage DefInputLanguage = InputLanguage.DefaultInputLanguage;
 
 
             foreach (InputLanguage item in installedInputLanguages)
