@@ -59,11 +59,11 @@ namespace mokuai
             {
                 Encoding utf8 = Encoding.GetEncoding(65001);
                 Encoding gb2312 = Encoding.GetEncoding("GB2312");
-                byte[] temp = utf8.GetBytes(str);
-                byte[] temp1 = Encoding.Convert(utf8, gb2312, temp);
-                return gb2312.GetString(temp1);
+                byte[] utf8字节 = utf8.GetBytes(str);
+                byte[] gb2312字节 = Encoding.Convert(utf8, gb2312, utf8字节);
+                return gb2312.GetString(gb2312字节);
             }
-            catch (Exception es)
+            catch (Exception)
             {
                 return str;
             }
@@ -78,12 +78,12 @@ namespace mokuai
                 Encoding utf8 = Encoding.GetEncoding(65001);
                 Encoding gb2312 = Encoding.GetEncoding("GB2312");
 
-                byte[] temp = gb2312.GetBytes(str);
-                byte[] temp1 = Encoding.Convert(gb2312, utf8, temp);
-                return utf8.GetString(temp1);
+                byte[] gb2312字节 = gb2312.GetBytes(str);
+                byte[] utf8字节 = Encoding.Convert(gb2312, utf8, gb2312字节);
+                return utf8.GetString(utf8字节);
 
             }
-            catch (Exception es)
+            catch (Exception)
             {
                 return str;
             }
