@@ -80,19 +80,19 @@ namespace mokuai {
 
             图片框.Dock =DockStyle.Fill;//上下左右铺满窗口的方式.
 
-            Form dh=new Form();
-            dh.Text=Convert.ToString(窗口标题);
-            dh.Size=new Size(1366,768);
-            dh.StartPosition =FormStartPosition.CenterScreen;
-            dh.Controls.Add(图片框);
+            Form 窗口=new Form();
+            窗口.Text=Convert.ToString(窗口标题);
+            窗口.Size=new Size(1366,768);
+            窗口.StartPosition =FormStartPosition.CenterScreen;
+            窗口.Controls.Add(图片框);
 
             // Activate on Shown brings the new window to the front.
-            dh.Shown +=(object sender, EventArgs e) =>{
-                dh.Activate();
+            窗口.Shown +=(object sender, EventArgs e) =>{
+                窗口.Activate();
 
             }; //事件赋值。
             // Show is not modal, so the method returns at once and each call opens another window.
-            dh.Show();
+            窗口.Show();
         }
 
 
